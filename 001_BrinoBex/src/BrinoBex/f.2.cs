@@ -209,7 +209,7 @@ namespace BrinoBex
                 btnPLGetV5Log.Visible = false;
                 btnPLGetWD.Visible = false;
             }
-            dgFCTStatusFormat();
+            dgPFFormat();
 
             // Pads every preferences tab caption with two spaces on each side. This runs once per
             // Shown, so running it again would pad the captions twice.

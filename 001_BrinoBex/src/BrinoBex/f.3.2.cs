@@ -229,6 +229,110 @@ namespace BrinoBex
             MessageBox.Show("Custom image file format copied to clipbaord", "Compy Complete");
         }
         #endregion
+
+        #region LORBELIX screen captures
+        /// <summary>
+        /// The unit keeps its screen captures in this folder; fileList names them and
+        /// fileGet/fileGetNext fetch each one.
+        /// </summary>
+        private const string capsPath = "screencaptures";
+
+        private void btnPSCapsGetCount_Click(object sender, EventArgs e)
+        {
+            if (!ipsGetChecked(ipSelectMode.many)) return;
+            DataSet1.prefDataTable dt = new DataSet1.prefDataTable();
+            tabsPSCaps.SelectedTab = tpPSCapLog;
+            foreach (string ip in ips.ipsSelected)
+            {
+                ipSelect(ip);
+                if (!sockSR(ccDataTypes.ipCMD.screencapturecount, ip, portPro)) { ipTO(dt, ip); continue; }
+                dt.AddprefRow(ip, "Screen Captures: " + g.toInt(rcvS).ToString());
+            }
+            ipSelectClear();
+            dgPCapsLogFormat(dt);
+        }
+
+        private void btnPSCapsGetList_Click(object sender, EventArgs e)
+        {
+            if (!ipsGetChecked(ipSelectMode.one)) return;
+            string ip = ips.ipsSelected[0];
+            DataSet1.prefDataTable dtLog = new DataSet1.prefDataTable();
+            dgPSCapsList.DataSource = null;
+            dgPSCapsList.Columns.Clear();
+            cancelShow(label64, btnPSCapsCancel);
+            g.cursorWait(this);
+            ipSelect(ip);
+            System.Data.DataTable dt = new System.Data.DataTable();
+            dt.Columns.Add("cbx", typeof(bool));
+            dt.Columns.Add("name", typeof(string));
+            dt.Columns.Add("file", typeof(string));
+            dt.Columns.Add("image", typeof(System.Drawing.Image));
+            if (!sockSR(ccDataTypes.ipCMD.fileList, capsPath, ip, portPro)) { ipTO(dtLog, ip); }
+            else
+            {
+                foreach (string file in rcvS.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    if (cancelClick(label64, btnPSCapsCancel, "Download Canceled")) break;
+                    stat(label64, "Downloading " + file);
+                    byte[] b = capsFileGet(ip, file);
+                    if (b == null) { dtLog.AddprefRow(ip, "Timeout on " + file); continue; }
+                    dt.Rows.Add(false, Path.GetFileNameWithoutExtension(file), file, System.Drawing.Image.FromStream(new MemoryStream(b)));
+                    dtLog.AddprefRow(ip, file + " Downloaded, " + b.Length.ToString() + " bytes");
+                }
+            }
+            cancelEnd(label64, btnPSCapsCancel, "Screen Captures");
+            g.cursorPoint(this);
+            dgPSCapsListFormat(dt);
+            foreach (DataGridViewRow r in dgPSCapsList.Rows) r.Cells["img"].Value = r.Cells["image"].Value;
+            dgPCapsLogFormat(dtLog);
+            tabsPSCaps.SelectedTab = dt.Rows.Count > 0 ? tpPSCapImageList : tpPSCapLog;
+        }
+
+        /// <summary>
+        /// One file from the unit: fileGet gives its length, then each fileGetNext a chunk of at
+        /// most 1000 bytes until "end". Returns null when the unit stops answering.
+        /// </summary>
+        private byte[] capsFileGet(string pIP, string pFile)
+        {
+            if (!sockSR(ccDataTypes.ipCMD.fileGet, capsPath + "|" + pFile, pIP, portPro)) return null;
+            byte[] b = new byte[g.toInt(rcvS)];
+            for (int i = 0; i < b.Length; i += rcvB.Length)
+            {
+                if (!sockSRBytesGet(ccDataTypes.ipCMD.fileGetNext, pIP, portPro) || rcvB.Length == 0) return null;
+                Array.Copy(rcvB, 0, b, i, Math.Min(rcvB.Length, b.Length - i));
+            }
+            return b;
+        }
+
+        private void btnPSCapDelete_Click(object sender, EventArgs e)
+        {
+            if (!ipsGetChecked(ipSelectMode.many)) return;
+            if (MessageBox.Show("Delete the screen captures on " + ips._checkedCount.ToString() + " SmartLogs?", "Confirm Delete", MessageBoxButtons.YesNo) != DialogResult.Yes) return;
+            DataSet1.prefDataTable dt = new DataSet1.prefDataTable();
+            foreach (string ip in ips.ipsSelected)
+            {
+                ipSelect(ip);
+                if (!sockSR(ccDataTypes.ipCMD.screencapturedelete, ip, portPro)) { ipTO(dt, ip); continue; }
+                dt.AddprefRow(ip, "Screen Captures Deleted");
+            }
+            ipSelectClear();
+            dgPSCapsList.DataSource = null;
+            dgPSCapsList.Columns.Clear();
+            tabsPSCaps.SelectedTab = tpPSCapLog;
+            dgPCapsLogFormat(dt);
+        }
+
+        private void dgPSCapsList_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            DataGridViewRow r = dgPSCapsList.Rows[e.RowIndex];
+            Form fView = new Form();
+            fView.Text = r.Cells["file"].Value.ToString();
+            fView.ClientSize = new System.Drawing.Size(640, 480);
+            fView.Controls.Add(new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, Image = (System.Drawing.Image)r.Cells["image"].Value });
+            fView.ShowDialog(this);
+        }
+        #endregion
     }
 
 }

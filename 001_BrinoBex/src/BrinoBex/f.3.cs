@@ -13,36 +13,6 @@ namespace BrinoBex
     public partial class f : Form
     {
         #region // private void Variables
-        DradaRa.ccGlobal g;
-        DradaRa.ccPrefLORBELIXXi psx;
-        DradaRa.ccIPFns ipFn;
-        private DataGridView dgVS;
-        private DataGridView dgVT;
-        private Button btnPSCancel;
-        private NumericUpDown nudNetTimeout;
-        private DataGridView dgVUU;
-        private DataGridView dgVUD;
-        private DataGridView dgVULog;
-        private DataGridView dgPTLog;
-        private TabControl tabsPS;
-        private TabPage tpPSS;
-        private DataGridView dgPSS;
-        private TabPage tpPSI;
-        private DataGridView dgPSI;
-        private Label lPSStatus;
-        private TabPage tpPSLog;
-        private DataGridView dgPSLog;
-        private ucIPs ips;
-        private DataSet1.prefDataTable dtSS;
-        private DataSet1.prefDataTable dtSI;
-        private DataSet1.prefDataTable dtSLog;
-        private DataSet1.usersDataTable dtVUU;
-        private DataSet1.usersDataTable dtVUD;
-        private DataSet1.txV5DataTable dtVT;
-        int portPro = 0;
-        cDGV dgv;
-        byte[] rcvB;
-        string rcvS;
 
         private void dgPTFormatIDCount(ref DataSet1.prefDataTable pDT)
         {

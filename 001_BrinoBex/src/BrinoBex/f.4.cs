@@ -24,9 +24,7 @@ using System.Drawing;
 
 using DradaRa;
 
-using CommonTypes;
 
-using LogLinksCommon;
 
 
 

@@ -659,6 +659,22 @@ namespace BrinoBex
         //
         #region IP List
 
+        /// <summary>
+        /// Shows this PC's address on the network cards as the Net Admin IP.
+        /// </summary>
+        private void ipInit()
+        {
+            nics = new DradaRa.ccNICReader().getNics();
+            lIP.Text = nics.Count > 0 ? nics[0].ip : "";
+        }
+
+        private void lIP_Click(object sender, System.EventArgs e)
+        {
+            string s = "";
+            foreach (DradaRa.ccNIC n in nics) s += n.getNicSummary() + g.crlf + g.crlf;
+            MessageBox.Show(s == "" ? "No network cards found" : s, "Network Cards");
+        }
+
         // Core IP address list functions
         private void ipsInit()
         {

@@ -15,6 +15,9 @@ namespace BrinoBex
         /// they stay available in code apart from the dgPHours display.
         /// </summary>
         private DataTable dtPHours;
+        private enum ipSelectMode { one, many }
+        private enum imgFootWrist { wfail, wnotest, wpass, wprompt, lfail, lnotest, lpass, rfail, rnotest, rpass, fpromt }
+        private enum imgScan { barcode, prox }
         private cFactory cf;
         /// <summary>
         /// sockV5 and ipeV5 are kept together as a socket and the endpoint it targets. Keep them in

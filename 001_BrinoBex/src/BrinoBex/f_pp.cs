@@ -89,7 +89,7 @@ namespace BrinoBex
 
                 if (cancelClick(lPSStatus, btnPSCancel, "Set Time Canceled")) { return; }
 
-                int cmd = (int)DradaRa.ccDataTypes.ipCMD.setTime;
+                int cmd = (int)DradaRa.ccDataTypes.ipCMD.timeset;
                 // The time is taken separately for each unit, so that later units in a long list
                 // do not get a stale clock.
                 DateTime dtu = DateTime.Now;
@@ -697,7 +697,7 @@ namespace BrinoBex
                 // The clock is set before the preferences. A timeout here is logged, but the
                 // preference send is still tried for the same unit.
                 stat(lPSStatus, "Setting Time on " + ip);
-                int cmd = (int)DradaRa.ccDataTypes.ipCMD.setTime;
+                int cmd = (int)DradaRa.ccDataTypes.ipCMD.timeset;
                 DateTime dtu = DateTime.Now;
                 dtu = dtu.AddHours(Convert.ToDouble(nudPPTimeBias.Value));
                 if (!sockSR((DradaRa.ccDataTypes.ipCMD)cmd, dtu.ToString("yyMMddHHmmss"), ip, portPro))
@@ -732,6 +732,23 @@ namespace BrinoBex
             if (dlg.ShowDialog() != DialogResult.OK) { return; }
             tbPPTimeFormat.Text = psx.timeFormat;
         }
+
+        private void cbxPPNTP_Click(object sender, EventArgs e)
+        {
+            psx.ntp = cbxPPNTP.Checked;
+        }
+
+        private void lNPTServer_Click(object sender, EventArgs e)
+        {
+            dlgEditText d = new dlgEditText("NTP Server", psx.ntpServer);
+            if (d.ShowDialog(this) != DialogResult.OK) { return; }
+            psx.ntpServer = d._value;
+            tbPPNPTServer.Text = psx.ntpServer;
+        }
+
+        private void lPPTODBias_Click(object sender, EventArgs e) { }
+
+        private void label7_Click(object sender, EventArgs e) { }
 
         private void dewPoint_ValueChanged(object sender, EventArgs e)
         {

@@ -563,6 +563,41 @@ namespace BrinoBex
             lPFStatus.Text = "Setup Log";
         }
 
+        /// <summary>
+        /// Uploads cbFIDUploadCount test IDs to the unit over its V5 port, as btnVUUpload_Click
+        /// does, and logs the result on the setup receipt.
+        /// </summary>
+        private void factoryV5IDUploadTest(string pIP)
+        {
+            int count = g.toInt(cbFIDUploadCount.Text);
+            bool bResult = v5Select(pIP) && v5SR("J" + g.cr) && rcvV5.Length > 2;
+            int vL = bResult ? g.toInt(rcvV5.Substring(2)) : 0;
+            if (bResult) { bResult = v5SR("LE" + g.cr); }
+            for (int i = 1; bResult && i <= count; i++)
+            {
+                stat(lPFStatus, "ID Upload Test " + i.ToString() + " of " + count.ToString() + " to " + pIP);
+                bResult = v5SR("L" + i.ToString().PadLeft(vL, '0') + "0000000" + g.cr);
+            }
+            if (bResult) { bResult = v5SR("LE" + g.cr); }
+            v5SockClose();
+            dtF.AdddtFactorySetupRow(pIP, "ID Upload Test", count.ToString() + " IDs", bResult ? "OK" : "Timeout");
+            dgPFRefresh();
+        }
+
+        private void btnSetSN_Click(object sender, System.EventArgs e)
+        {
+            if (!ipsGetChecked(ipSelectMode.one)) { return; }
+            string ip = ips.ipsSelected[0];
+            dlgEditText d = new dlgEditText("Serial Number", "");
+            if (d.ShowDialog(this) != DialogResult.OK) { return; }
+            stat(lPFStatus, sockSR(DradaRa.ccDataTypes.ipCMD.snset, d._value, ip, portPro) ? "Serial Number Set on " + ip : "Timeout on " + ip);
+        }
+
+        private void lFTimeZoneThis_Click(object sender, System.EventArgs e)
+        {
+            cbFTimeZone.SelectedIndex = cbFTimeZone.FindStringExact(lFTimeZoneThis.Text);
+        }
+
         private void btnFCopySetupReceipt_Click(object sender, System.EventArgs e)
         { dgv.dgCopy(dgPF); }
 
