@@ -75,6 +75,9 @@ namespace BrinoBex.Tests
             ccPrefLORBELIXXi c = new ccPrefLORBELIXXi();
             c.parse(a.hostString(false));
             Assert.Equal(a.updateXi, c.updateXi);
+            c.parse("locationName=English");
+            Assert.Equal("English", c.locationName);
+            Assert.Equal(ccPrefLORBELIXXi.languages.Korean, c.language);
         }
 
         [Fact]

@@ -314,7 +314,7 @@ namespace BrinoBex
             this.rbPFWImageSet2.Size = new Size(142, 29);
             this.rbPFWImageSet2.TabIndex = 19;
             this.rbPFWImageSet2.TabStop = true;
-            this.rbPFWImageSet2.Text = "Image Set 1";
+            this.rbPFWImageSet2.Text = "Image Set 2";
             this.rbPFWImageSet2.UseVisualStyleBackColor = true;
             this.rbPFWImageSet2.Click += new EventHandler(this.rbImageSet2_Click);
             // 
@@ -398,7 +398,7 @@ namespace BrinoBex
             this.rbPFWImageSet1.Size = new Size(142, 29);
             this.rbPFWImageSet1.TabIndex = 19;
             this.rbPFWImageSet1.TabStop = true;
-            this.rbPFWImageSet1.Text = "Image Set 2";
+            this.rbPFWImageSet1.Text = "Image Set 1";
             this.rbPFWImageSet1.UseVisualStyleBackColor = true;
             this.rbPFWImageSet1.Click += new EventHandler(this.rbImageSet1_Click);
             // 

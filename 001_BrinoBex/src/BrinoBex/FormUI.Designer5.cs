@@ -155,7 +155,7 @@ namespace BrinoBex    {
             btnVSClearStatus.TabStop = false;
             btnVSClearStatus.Text = "Clear";
             btnVSClearStatus.UseVisualStyleBackColor = true;
-            btnVSClearStatus.Click += new EventHandler(btnVSCopyStatus_Click);
+            btnVSClearStatus.Click += new EventHandler(btnVSClearStatus_Click);
             // btnVSCopyStatus
             btnVSCopyStatus.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             btnVSCopyStatus.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));

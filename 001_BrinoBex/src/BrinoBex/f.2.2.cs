@@ -36,7 +36,7 @@ namespace BrinoBex
                 // Sets the images to use
                 psx.imageScanSet = (rbPFWImageSet1.Checked) ? "1" : "2";
 
-                if (!sockSR(ccDataTypes.ipCMD.prefUpdateOne, "imageSet=" + psx.imageScanSet, ip, portPro))
+                if (!sockSR(ccDataTypes.ipCMD.prefUpdateOne, "imageScanSet=" + psx.imageScanSet, ip, portPro))
                     { ipTO(dt, ip); continue; } // set image set
 
                 dt.AddprefRow(ip, "Images Updated");

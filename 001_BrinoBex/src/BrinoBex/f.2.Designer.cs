@@ -257,6 +257,7 @@ namespace BrinoBex
             this.tbPPTimeFormat.Size = new System.Drawing.Size(557, 22);
             this.tbPPTimeFormat.TabIndex = 68;
             this.tbPPTimeFormat.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.tbPPTimeFormat.Click += new System.EventHandler(this.tbPPTimeFormat_Click);
             // 
             // nudPPTimeBias
             // 

@@ -59,7 +59,7 @@ namespace BrinoBex
             }
 
             // We are sending a custom image file
-            if (!File.Exists(psx.imageScanFile))
+            if (!File.Exists(g.appPathImages + psx.imageScanFile))
             {
                 MessageBox.Show("The custom image file does not exist\r\nSelect a new custom image file", "No Custom Image File");
                 return;
@@ -72,7 +72,7 @@ namespace BrinoBex
             // The device always receives the custom image under this fixed name, whatever the
             // local file is called.
             rFF = "imagescancustom.jpg";
-            FileInfo imageFile = new FileInfo(psx.imageScanFile);
+            FileInfo imageFile = new FileInfo(g.appPathImages + psx.imageScanFile);
             fileBytes = File.ReadAllBytes(imageFile.FullName);
             // This value is set from the timeout setting but is not read afterwards.
             imageSize = Convert.ToInt32(nudNetTimeout.Value) * 1000;
@@ -201,7 +201,7 @@ namespace BrinoBex
 
             selectImageScan();
 
-            if (File.Exists(psx.imageScanFile)) pbImageScanCustom.ImageLocation = psx.imageScanFile;
+            if (File.Exists(g.appPathImages + psx.imageScanFile)) pbImageScanCustom.ImageLocation = g.appPathImages + psx.imageScanFile;
         }
 
         private void btnPISSelectCustomImage_Click(object sender, EventArgs e)
@@ -215,10 +215,12 @@ namespace BrinoBex
             fi = new FileInfo(ofd.FileName);
             // The chosen file is copied over a fixed local name, which replaces any earlier custom
             // image.
-            psx.imageScanFile = g.appPathImages + "imagescancustom.jpg";
-            File.Copy(fi.FullName, psx.imageScanFile, true);
+            // psx.imageScanFile holds the file name under g.appPathImages, as the unit reports it.
+            psx.imageScanFile = "imagescancustom.jpg";
+            Directory.CreateDirectory(g.appPathImages);
+            File.Copy(fi.FullName, g.appPathImages + psx.imageScanFile, true);
             psx.save();
-            pbImageScanCustom.ImageLocation = psx.imageScanFile;
+            pbImageScanCustom.ImageLocation = g.appPathImages + psx.imageScanFile;
         }
 
         private void btnPISCustomCopy_Click_1(object sender, EventArgs e)

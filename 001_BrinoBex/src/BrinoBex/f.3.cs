@@ -315,15 +315,15 @@ namespace BrinoBex
         {
             if (tabsPS.SelectedTab == tabsPS.TabPages[tpPSS.Name])
             {
-                dtSS.Clear();
+                (dgPSS.DataSource as DataTable)?.Clear();
             }
             else if (tabsPS.SelectedTab == tabsPS.TabPages[tpPSI.Name])
             {
-                dtSI.Clear();
+                (dgPSI.DataSource as DataTable)?.Clear();
             }
             else if (tabsPS.SelectedTab == tabsPS.TabPages[tpPSLog.Name])
             {
-                dtSLog.Clear();
+                (dgPSLog.DataSource as DataTable)?.Clear();
             }
         }
 

@@ -81,6 +81,7 @@ namespace BrinoBex
 			if (rbPPLangChineseTraditional.Checked) psx.language = ccPrefLORBELIXXi.languages.ChineseTraditional;
 			if (rbPPLangKorean.Checked) psx.language = ccPrefLORBELIXXi.languages.Korean;
 			psx.locationName = lPPLocationName.Text;
+			psx.pinRetry = g.toInt(cbPPPinRetry.Text);
 			psx.logDays = g.toInt(cbPPLogDays.Text);
 			psx.loginTestID = cbxPPLoginTestID.Checked;
 			psx.loginUnknown = cbxPPUnknown.Checked;
@@ -266,6 +267,7 @@ namespace BrinoBex
 			try { cbPPPinRetry.SelectedIndex = cbPPPinRetry.FindStringExact(psx.pinRetry.ToString()); }
 			catch { }
 			if (cbPPPinRetry.SelectedIndex < 0) cbPPPinRetry.SelectedIndex = 0;
+			lPPLocationName.Text = psx.locationName;
 			try { cbPPAdminTimeout.SelectedIndex = cbPPAdminTimeout.FindStringExact(psx.adminTimeout.ToString()); }
 			catch { }
 			if (cbPPAdminTimeout.SelectedIndex < 0) cbPPAdminTimeout.SelectedIndex = 0;
@@ -458,7 +460,7 @@ namespace BrinoBex
 
 			DateTime pStart = DateTime.Now;
 			tabsPU.SelectedTab = tabsPU.TabPages["tabPUD"];
-			dtPUD = new DataSet1.usersDataTable(); dgPUFormat(dgPUD);
+			dtPUD = new DataSet1.usersDataTable(); dgPUDFormat(dgPUD);
 			cancelShow(lPUStatus, btnPUCancel);
 
 			string s = ips.ipsSelected[0];
@@ -484,7 +486,7 @@ namespace BrinoBex
 				// the split and any trailing terminator.
 				foreach (string us in rs) if (us.Length > 10) addUserP(new ccUser(ref g, us), dtPUD);
 			}
-			dgPUD.DataSource = dtPUD;
+			dgPUDFormat(dgPUD);
 			dgPUD.Sort(dgPUD.Columns["ln"], ListSortDirection.Ascending);
 			cancelEnd(lPUStatus, btnPUCancel, "");
 

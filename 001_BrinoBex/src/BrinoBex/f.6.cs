@@ -178,7 +178,7 @@ namespace BrinoBex
         {
             TabPage tP = tabsVU.SelectedTab;
             if (tP == tpVUD) dtVUD.Clear();
-            else if (tP == tpVULog) dtVULog.Clear();
+            else if (tP == tpVULog) (dgVULog.DataSource as System.Data.DataTable)?.Clear();
             else if (tP == tpVUU) dtVUU.Clear();
         }
 

@@ -610,7 +610,7 @@ namespace BrinoBex
             this.bntPFCancel.Text = "Cancel";
             this.bntPFCancel.UseVisualStyleBackColor = true;
             this.bntPFCancel.Visible = false;
-            this.bntPFCancel.Click += new EventHandler(this.btnFRunSetup_Click);
+            this.bntPFCancel.Click += new EventHandler(this.btnCancel_Click);
             this.cbFIDUploadCount.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbFIDUploadCount.FormattingEnabled = true;
             this.cbFIDUploadCount.Items.AddRange(new object[4]

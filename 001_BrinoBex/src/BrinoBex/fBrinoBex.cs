@@ -333,7 +333,6 @@ namespace BrinoBex
                 return;
             }
 
-            dgPTFormat();
             cancelShow(lPTStatus, btnPTCancel);
             tabsPT.SelectedTab = tpPTDownload;
 
@@ -368,6 +367,7 @@ namespace BrinoBex
 
                 string txNumber = sa[0];
                 string txRaw = g.dec(sa[1]);//dec
+                tt = new ccTX(ref g, ref psx);
                 tt.parse(txRaw);
 
                 // The label defaults to the upper-cased type name. Only access-control rows are
@@ -444,7 +444,7 @@ namespace BrinoBex
 
             cancelEnd(lPTStatus, btnPTCancel, "");
 
-            dgPTD.DataSource = dtPT;
+            dgPTFormat();
             dgPTD.Columns["dt"].DefaultCellStyle.Format = "yyyy-MM-dd HH:mm:ss";
 
             dgPTD.AutoResizeRows();
@@ -672,6 +672,7 @@ dgPTD.Rows[0].Cells["ip"].Value.ToString() +
         private void btnPTDClear_Click(object sender, EventArgs e)
         {
             dgPTD.DataSource = null;
+            dtPT.Clear();
         }
 
         private void btnPTDCopy_Click(object sender, EventArgs e)
@@ -749,7 +750,7 @@ dgPTD.Rows[0].Cells["ip"].Value.ToString() +
 
         private void dgPL_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            errorSetRed(dgPLSys);
+            errorSetRed((DataGridView)sender);
         }
 
 

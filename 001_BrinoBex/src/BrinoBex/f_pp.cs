@@ -564,8 +564,9 @@ namespace BrinoBex
         private void loadLORBELIXPrefs()
         {
             dtPHours.Clear();
-            // The hours table is emptied first so reloading the screen does not add duplicate
-            // rows.
+            // The hours table is emptied first and refilled from psx, so reloading the screen
+            // does not add duplicate rows.
+            foreach (DataRow r in g.opHoursDataTable(psx).Rows) dtPHours.ImportRow(r);
             slProPrefInit();
         }
 
@@ -615,9 +616,10 @@ namespace BrinoBex
 
             // The local profile is replaced entirely by the one read from the unit, and then the
             // screen is refilled from it.
-            psx = new DradaRa.ccPrefLORBELIXXi();
+            psx = new DradaRa.ccPrefLORBELIXXi(g.appPath, p.factoryDefaults);
+            psx.netPort = "2101";
             psx.parse(rcvS);
-            slProPrefInit();
+            loadLORBELIXPrefs();
 
             System.Windows.Forms.MessageBox.Show("Prefrences copied from SmartLog", "Copy Complete");
         }

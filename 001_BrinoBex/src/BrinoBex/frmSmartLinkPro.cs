@@ -233,7 +233,7 @@ namespace BrinoBex
         { dgv.dgCopy(dgVT); }
 
         private void btnVTClearLog_Click(object sender, System.EventArgs e)
-        { dtVT.Clear(); }
+        { (dgVT.DataSource as System.Data.DataTable)?.Clear(); }
         #endregion
 
         #region Info

@@ -488,6 +488,12 @@ namespace BrinoBex
 			dgv.dgCopy(dgVS);
 		}
 
+		private void btnVSClearStatus_Click(System.Object sender, System.EventArgs e)
+		{
+			lVSStatus.Text = "";
+			(dgVS.DataSource as System.Data.DataTable)?.Clear();
+		}
+
 		private void btnVSSetTime_Click(System.Object sender, System.EventArgs e)
 		{
 			stat(lVSStatus, "");
@@ -815,7 +821,7 @@ namespace BrinoBex
 						break;
 					}
 
-				case "french ":
+				case "french":
 					{
 						a = ("MEMOIRE PLEINE  ,LIRE L INVALIDE ,INSIGNIA INVALID,INVALID ENTRY   ,PREMIER LA CARTE,PREMIEREMENT Id ," + "APPUYER ID      ,TEST DE POIGNET ,TEST DE PIED    ,EXECUTER LE TEST,NO TEST REQUIRED,1=WRIST  2=FOOT ," + "3=Both          ,PRESS PIN + ENTR,ENTER NEW PIN   ,RE-ENTER PIN    ,LOGGED IN       ,LOGGED OUT      ," + "1) IN  2) OUT   ,3) TEST         ,FOOT& WRIST TEST,ACCES REJETE    ,WRIST PASS      ,WRIST FAIL HIGH," + "WRIST FAIL LOW  ,TEMPS A EXPIRE  ,FOOT FAIL HIGH  ,FOOT FAIL LOW   ,FOOT PASS       ,AR,OK,H,B,TE,NT," + "JAN,FEV,MAR,AVR,MAI,JUN,JUI,AOU,SEP,OCT,NOV,DEC,DIM,LUN,MAR,MER,JEU,VEN,SAM").Split(',');
 						break;
@@ -833,19 +839,19 @@ namespace BrinoBex
 						break;
 					}
 
-				case "german ":
+				case "german":
 					{
 						a = ("SPEICHER  VOLL  ,FALSCHES LESE.  ,ABZEICHEN FALSCH,INVALID ENTRY   ,KARTE ZUERST    ,ZUERST ID       ," + "STIFT EINTRAGEN ,GELENKBANDTEST  ,SCHUHE TEST     ,TEST AUSFUEHREN ,TEST NICHT NöTIG,1=WRIST  2=FOOT ," + "3=Both          ,PRESS PIN + ENTR,ENTER NEW PIN   ,RE-ENTER PIN    ,LOGGED IN       ,LOGGED OUT      ," + "1) IN  2) OUT   ,3) TEST         ,FOOT& WRIST TEST,KEIN ZUGANG     ,WRIST PASS      ,WRIST FAIL HIGH," + "WRIST FAIL LOW  ,TIMEOUT         ,FOOT FAIL HIGH  ,FOOT FAIL LOW   ,FOOT PASS       ,AD,OK,H,L,TO,NT," + "JAN,FEB,MAR,APR,MAI,JUN,JUL,AUG,SEP,OKT,NOV,DEZ,ZO ,MA ,DI ,WO ,DO ,VR ,ZA ").Split(',');
 						break;
 					}
 
-				case "dutch  ":
+				case "dutch":
 					{
 						a = ("GEHEUGEN IS VOL ,ONGELDIGE LEZING,ONGELDIGE BADGE ,INVALID ENTRY   ,KAART DOORHALEN ,ID EERST        ,GEEF ID IN      ," + "POLSBAND TEST   ,TEST SCHOEISEL  ,VOER TEST UIT   ,TEST NIET NODIG ,1=WRIST  2=FOOT ,3=Both          ," + "PRESS PIN + ENTR,ENTER NEW PIN   ,RE-ENTER PIN    ,LOGGED IN       ,LOGGED OUT      ,1) IN  2) OUT   ," + "3) TEST         ,FOOT& WRIST TEST,GEEN TOEGANG    ,WRIST PASS      ,WRIST FAIL HIGH,WRIST FAIL LOW  ," + "TIMED OUT       ,FOOT FAIL HIGH  ,FOOT FAIL LOW   ,FOOT PASS       ,AD,OK,H,L,TO,NT," + "JAN,FEB,MRT,APR,MEI,JUN,JUL,AUG,SEP,OKT,NOV,DEC,SON,MON,DIE,MIT,DON,FRI,SAM").Split(',');
 						break;
 					}
 
-				case "czech  ":
+				case "czech":
 					{
 						a = ("PLNA PAMET      ,CHYBNE CTENI    ,CHYBNE ZADANI   ,INVALID ENTRY   ,KARTU NEJPRVE   ,NEJPRVE ID      ," + "ZADEJ ID        ,TEST NARAMKU    ,TEST BOT        ,TEST VODIVOSTI  ,NEVYZADUJE TEST ,1=WRIST  2=FOOT ," + "3=Both          ,PRESS PIN + ENTR,ENTER NEW PIN   ,RE-ENTER PIN    ,LOGGED IN       ,LOGGED OUT      ," + "1) IN  2) OUT   ,3) TEST         ,FOOT& WRIST TEST,VSTUP ODEPREN   ,WRIST PASS      ,WRIST FAIL HIGH," + "WRIST FAIL LOW  ,VYPRSEL CAS     ,FOOT FAIL HIGH  ,FOOT FAIL LOW   ,FOOT PASS       ,AD,OK,H,L,TO,NT," + "LED,ÚNO,BRE,DUB,KVE,CVN,CVC,SRP,ZÁR,RÍJ,LIS,PRO,PON,UŽI,STR,CTV,PÁT,SOB,NED").Split(',');
 						break;

@@ -765,12 +765,12 @@ namespace DradaRa
                         else if (sHdr == ps(p.keypad)) keypad = sVal == bTrue;
                         else if (sHdr == ps(p.limitRH)) limitRH = toInt(sVal);
                         else if (sHdr == ps(p.limitTemp)) limitTemp = toInt(sVal); 
-                        else if (sVal == languages.English.ToString()) language = languages.English;
-                        else if (sVal == languages.Japanese.ToString()) language = languages.Japanese;
-                        else if (sVal == languages.Spanish.ToString()) language = languages.Spanish;
-                        else if (sVal == languages.ChineseSimplified.ToString()) language = languages.ChineseSimplified;
-                        else if (sVal == languages.ChineseTraditional.ToString()) language = languages.ChineseTraditional;
-                        else if (sVal == languages.Korean.ToString()) language = languages.Korean;
+                        else if (sHdr == ps(p.language) && sVal == languages.English.ToString()) language = languages.English;
+                        else if (sHdr == ps(p.language) && sVal == languages.Japanese.ToString()) language = languages.Japanese;
+                        else if (sHdr == ps(p.language) && sVal == languages.Spanish.ToString()) language = languages.Spanish;
+                        else if (sHdr == ps(p.language) && sVal == languages.ChineseSimplified.ToString()) language = languages.ChineseSimplified;
+                        else if (sHdr == ps(p.language) && sVal == languages.ChineseTraditional.ToString()) language = languages.ChineseTraditional;
+                        else if (sHdr == ps(p.language) && sVal == languages.Korean.ToString()) language = languages.Korean;
                         else if (sHdr == ps(p.leadZerosRemove)) leadZerosRemove = sVal == bTrue;
                         else if (sHdr == ps(p.locationName)) locationName = sVal;
                         else if (sHdr == ps(p.levFH)) levFH = sVal;
