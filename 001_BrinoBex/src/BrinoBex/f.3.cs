@@ -403,12 +403,6 @@ namespace BrinoBex
 
             dtSS = new DataSet1.prefDataTable();
             dtSI = new DataSet1.prefDataTable();
-            dgPSS.DataSource = dtSS;
-            dgPSS.Columns[0].HeaderText = "";
-            // The first data column belongs to the first selected address. One more column is
-            // added for each further checked address, so column iip+1 always matches the iip-th
-            // station that answered.
-            dgPSS.Columns[1].HeaderText = ips.ipsSelected[0];
             if (ips.ipsSelected.Count > 1)
             {
                 // The loop bound is _checkedCount, while the guard above tests ipsSelected.Count.
@@ -418,10 +412,14 @@ namespace BrinoBex
                     dtSS.Columns.Add(new DataColumn(ips.ipsSelected[h]));
                 }
             }
+            // The tables get their address columns before they are bound, so every grid shows
+            // them. The first data column belongs to the first selected address. One more column
+            // is added for each further checked address, so column iip+1 always matches the
+            // iip-th station that answered.
+            dgPSS.DataSource = dtSS;
+            dgPSS.Columns[0].HeaderText = "";
+            dgPSS.Columns[1].HeaderText = ips.ipsSelected[0];
             dgPSS.ColumnHeadersVisible = true;
-            dgPSI.DataSource = dtSI;
-            dgPSI.Columns[0].HeaderText = "";
-            dgPSI.Columns[1].HeaderText = ips.ipsSelected[0];
             if (ips._checkedCount > 1)
             {
                 for (int h = 1; h < ips._checkedCount; h++)
@@ -429,6 +427,9 @@ namespace BrinoBex
                     dtSI.Columns.Add(new DataColumn(ips.ipsSelected[h]));
                 }
             }
+            dgPSI.DataSource = dtSI;
+            dgPSI.Columns[0].HeaderText = "";
+            dgPSI.Columns[1].HeaderText = ips.ipsSelected[0];
             dgPSI.ColumnHeadersVisible = true;
 
             List<string> ipSelected = new List<string>();

@@ -554,10 +554,9 @@ namespace BrinoBex
                 if (!v5SR("A" + g.cr)) { cancelEnd(lVPStatus, btnVUCancel); timeout(ip); return; }
             }
             #endregion
+            if (cbxVDelTXs.Checked) v5SR("R" + g.cr);      // Delete Transactions on SmartLog
             v5SockClose();
             cancelEnd(lVTStatus, btnVTCancel);
-            // This is sent after v5SockClose has already run above.
-            if (cbxVDelTXs.Checked) v5SR("R" + g.cr);      // Delete Transactions on SmartLog
             // The count shown is the rows stored, which can be less than cnt because "A" and "U"
             // records are skipped.
             txCount = dtVT.Rows.Count;
@@ -580,8 +579,7 @@ namespace BrinoBex
             // The file name includes a timestamp to the second, so each save goes to its own file;
             // AppendAllText creates it on the first row.
             string vFN = vFBD.SelectedPath + @"\V5_TXS_" + DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".V5TX";
-            // Rows are read from dgPTD, while the empty check above looks at dtVT.
-            foreach (DataGridViewRow vR in dgPTD.Rows)
+            foreach (DataGridViewRow vR in dgVT.Rows)
             {
                 File.AppendAllText(vFN, vR.Cells["raw"].Value.ToString() + "\r\n");
             }

@@ -389,17 +389,17 @@ namespace BrinoBex
 				{
 					vDT.AdddtStatusRow(vRow);
 				}
-				dgVS.DataSource = vDT;
-				dgVS.Columns[0].HeaderText = "";
 				// The row cursor restarts at -1 for each unit and is advanced before every write.
 				int vRow2 = -1;
 				// One column is added per selected address and named by it, so the column order
-				// matches the read loop below.
+				// matches the read loop below. The table is bound once it has them all.
 				foreach (var vIP in ips.ipsSelected)
 				{
 					string vIP2 = vIP;
 					vDT.Columns.Add(new DataColumn(vIP2));
 				}
+				dgVS.DataSource = vDT;
+				dgVS.Columns[0].HeaderText = "";
 				// The last address column stretches to fill the remaining grid width.
 				dgVS.Columns[dgVS.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 				dgVS.AutoResizeColumns();
