@@ -285,6 +285,9 @@ namespace SmartLogStandIn
                 log("c", "I", "test " + pTest + " " + pResult + " " + psx.raw);
                 tx = new ccTX(g, psx, u, src, ccTX.txTypes.esd);
             }
+            // Records are named by the hundredth of a second they are saved in; no two people scan
+            // within one, so neither do the stand-in's scans.
+            Thread.Sleep(20);
             tx.save(true);
             return ip + " " + tx.txexpand;
         }
