@@ -78,6 +78,15 @@ namespace BrinoBex.Tests
 
         public ucIPs ips { get { return get<ucIPs>("ips"); } }
 
+        /// <summary>
+        /// Ticks exactly these addresses in the IP list, as clicks on its rows would.
+        /// </summary>
+        public void tick(params string[] pIPs)
+        {
+            foreach (DataGridViewRow r in DialogTests.field<DataGridView>(ips, "dg").Rows)
+                r.Cells["cbx"].Value = pIPs.Contains(r.Cells["ip"].Value.ToString());
+        }
+
         public T get<T>(string pName) { return DialogTests.field<T>(form, pName); }
 
         /// <summary>
