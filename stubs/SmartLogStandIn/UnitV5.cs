@@ -74,8 +74,8 @@ namespace SmartLogStandIn
             if (c.StartsWith("Q")) { v5LastSync = c.Substring(1); return "A"; }
             if (c == "C?") return v5TimeClock ? "Y" : "N";
             if (c == "CE" || c == "CX") { v5TimeClock = c == "CE"; return "A"; }
-            if (c == "WX?") return v5MaxID;
-            if (c == "WN?") return v5MinID;
+            if (c == "WX?") return v5MaxID == "" ? new string('0', v5IDLength) : v5MaxID;
+            if (c == "WN?") return v5MinID == "" ? new string('0', v5IDLength) : v5MinID;
             if (c.StartsWith("WX")) { v5MaxID = c.Substring(2); return "A"; }
             if (c.StartsWith("WN")) { v5MinID = c.Substring(2); return "A"; }
             if (c == "P?") return v5IDs.Count.ToString();
