@@ -23,7 +23,11 @@ namespace BrinoBex.Tests
     /// </summary>
     public class StandIn : IDisposable
     {
-        public void Dispose() { App.stopStandIns(); }
+        public void Dispose()
+        {
+            App.stopStandIns();
+            if (Directory.Exists(App.units)) Directory.Delete(App.units, true);
+        }
     }
 
     [CollectionDefinition("device")]
@@ -74,6 +78,7 @@ namespace BrinoBex.Tests
             form.Close();
             timer.Dispose();
             foreach (string n in files) File.Delete(dir + n);
+            if (Directory.Exists(dir + "images")) Directory.Delete(dir + "images", true);
         }
 
         public ucIPs ips { get { return get<ucIPs>("ips"); } }

@@ -51,6 +51,10 @@ namespace BrinoBex.Tests
                 Assert.Contains("Overall=LOW", rows[1][7]);
                 Assert.Equal("2", StatusJobTests.row(a, "dgPTTotal", "ESD Test"));
                 Assert.Equal("1", StatusJobTests.row(a, "dgPTTotal", "Unknown IDs"));
+                Assert.Equal("", rows[2][6]);
+                a.click("btnPTDClear");
+                a.click("btnPTTEAM5Export");
+                Assert.Empty(a.messages.Where(m => m.StartsWith("closed")));
                 a.click("cbxPTDelete");
                 a.click("btnPTDownload");
                 Assert.Equal(3, a.rows("dgPTD").Count);
