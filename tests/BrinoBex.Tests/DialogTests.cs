@@ -81,10 +81,10 @@ namespace BrinoBex.Tests
             pressOK(d);
             Assert.Equal(new[] { "127.0.0.2", "127.0.0.3" }, d.ips.ips.ToArray());
 
-            string arp = "\r\nInterface: 10.0.0.5 --- 0xb\r\n  Internet Address      Physical Address      Type\r\n" +
-                         "  10.0.0.1              00-11-22-33-44-55     dynamic\r\n\r\nInterface: 10.9.0.5 --- 0xc\r\n" +
-                         "  10.9.0.1              66-11-22-33-44-55     dynamic\r\n";
-            dlgMac m = new dlgMac(ref g, arp, "10.0.0.5");
+            string arp = "\r\nInterface: 127.0.0.5 --- 0xb\r\n  Internet Address      Physical Address      Type\r\n" +
+                         "  127.0.0.1              00-11-22-33-44-55     dynamic\r\n\r\nInterface: 127.0.9.5 --- 0xc\r\n" +
+                         "  127.0.9.1              66-11-22-33-44-55     dynamic\r\n";
+            dlgMac m = new dlgMac(ref g, arp, "127.0.0.5");
             Assert.Single(m.lv.Items);
             Assert.Equal("00-11-22-33-44-55", m.lv.Items[0].SubItems[1].Text);
         }

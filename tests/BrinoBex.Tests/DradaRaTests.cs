@@ -145,7 +145,7 @@ namespace BrinoBex.Tests
             Assert.Equal(d, g.sToDt(g.dtToS(d)));
             Assert.Equal(new DateTime(), g.sToDt("garbage"));
             Assert.Equal(new DateTime(2024, 3, 15, 1, 2, 3, 456), g.sToDt("2024-03-15 01:02:03.456"));
-            Assert.True(string.CompareOrdinal(g.ipSortString("10.0.0.9"), g.ipSortString("10.0.0.10")) < 0);
+            Assert.True(string.CompareOrdinal(g.ipSortString("127.0.0.9"), g.ipSortString("127.0.0.10")) < 0);
             Assert.Equal("Image Scan File", g.capSplit("imageScanFile"));
             Assert.Equal(g.nToV5Desc("48"), g.nToV5Desc("048"));
 

@@ -15,8 +15,6 @@ namespace BrinoBex
         protected Button btnCancel;
         private FlowLayoutPanel pnlButtons;
 
-        protected dlgBase() { }
-
         protected dlgBase(string pTitle, int pWidth, int pHeight)
         {
             this.pnl = new FlowLayoutPanel();
