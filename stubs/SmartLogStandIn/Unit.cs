@@ -122,7 +122,6 @@ namespace SmartLogStandIn
             string name = (bar < 0 ? text : text.Substring(0, bar)).Replace(g.eot, "");
             string data = bar < 0 ? "" : text.Substring(bar + 1).Replace(g.eot, "");
             ccDataTypes.ipCMD cmd = types.stringToIPCMD(name);
-            if (cmd == ccDataTypes.ipCMD.none && name.ToLower() == "settime") cmd = ccDataTypes.ipCMD.timeset;
             if (cmd != ccDataTypes.ipCMD.fileGetNext && cmd != ccDataTypes.ipCMD.logGetNext) log("s", "I", Thread.CurrentThread.ManagedThreadId.ToString(), name);
             if (cmd == ccDataTypes.ipCMD.fileGetNext) return fileGetNext();
             if (cmd == ccDataTypes.ipCMD.fileAppend) return reply(fileAppend(pMsg, data));

@@ -36,6 +36,10 @@ namespace BrinoBex.Tests
                 Assert.Equal(4, a.get<ComboBox>("cbFTimeZone").SelectedIndex);
                 a.click("lFTimeZoneThis");
                 Assert.Equal(a.get<Label>("lFTimeZoneThis").Text, a.get<ComboBox>("cbFTimeZone").Text);
+                a.get<ComboBox>("cbFTimeZone").SelectedIndex = 15;
+                a.get<ComboBox>("cbFDefaultTest").SelectedIndex = 2;
+                a.restart();
+                Assert.Equal("UTC +3 2", a.get<ComboBox>("cbFTimeZone").Text + " " + a.get<ComboBox>("cbFDefaultTest").SelectedIndex);
                 a.answer<dlgEditText>(d => DialogTests.field<TextBox>(d, "tb").Text = "SN-TEST-1");
                 a.click("btnSetSN");
                 Assert.Equal("Serial Number Set on " + App.ip1, a.get<Label>("lPFStatus").Text);

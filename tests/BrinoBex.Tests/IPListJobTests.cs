@@ -21,20 +21,24 @@ namespace BrinoBex.Tests
                 Assert.Contains("Duplicate IP Address", a.messages);
                 a.click("btnIPCopy");
                 Assert.Equal(App.ip1 + "\r\n" + App.ip2 + "\r\n", Clipboard.GetText());
+                a.tick(App.ip1);
                 a.click("btnIPDelete");
-                Assert.Empty(a.ips.ips);
+                Assert.Equal(new[] { App.ip2 }, a.ips.ips.ToArray());
+                Assert.Equal("Total: 1\nSelected: 0", DialogTests.field<Label>(a.ips, "lTotal").Text);
             }
         }
 
         [Fact]
         public void ImportAddsPastedAddresses()
         {
-            using (App a = new App(App.ip1))
+            using (App a = new App(App.ip1, App.ip2))
             {
-                a.answer<dlgIPImport>(d => d.tbIPs.Text = App.ip2 + "\r\n" + App.ip1);
+                a.tick(App.ip2);
+                a.click("btnIPDelete");
+                a.answer<dlgIPImport>(d => d.tbIPs.Text = "127.0.0.4\r\n" + App.ip1);
                 a.click("btnIPImport");
-                Assert.Equal(new[] { App.ip1, App.ip2 }, a.ips.ips.ToArray());
-                Assert.Contains(App.ip2, File.ReadAllText(App.dir + "ips.pref"));
+                Assert.Equal(new[] { App.ip1, "127.0.0.4" }, a.ips.ips.ToArray());
+                Assert.Contains("127.0.0.4", File.ReadAllText(App.dir + "ips.pref"));
             }
         }
 
@@ -51,6 +55,7 @@ namespace BrinoBex.Tests
                 });
                 a.click("btnIPLocate");
                 Assert.Equal(new[] { App.ip1, App.ip2 }, a.ips.ips.ToArray());
+                Assert.Equal("Total: 2\nSelected: 0", DialogTests.field<Label>(a.ips, "lTotal").Text);
             }
         }
 
@@ -64,6 +69,7 @@ namespace BrinoBex.Tests
                 a.dialogs.Enqueue(d => { shown = ((dlgMac)d).lv.Items.Cast<ListViewItem>().Count(i => arp.Contains(i.Text)); d.Close(); });
                 a.click("bntIPSearchMAC");
                 Assert.True(shown >= (arp.Length > 0 ? 1 : 0));
+                Assert.Equal(new DradaRa.ccNICReader().getNics().Exists(n => n.ip != ""), a.get<Label>("lIP").Text != "");
                 a.click("lIP");
                 Assert.Contains(a.messages, m => m.Contains("Address: ") || m == "No network cards found");
             }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,6 +17,7 @@ namespace BrinoBex.Tests
             Application.DoEvents();
             TabControl tabs = DialogTests.field<TabControl>(form, "tabsMain");
             Assert.Equal(2, tabs.TabPages.Count);
+            Assert.Equal("tabPStatus tabPPreferences tabPTransactions tabPUserList tabPLogs", string.Join(" ", DialogTests.field<TabControl>(form, "tabsLORBELIX").TabPages.Cast<TabPage>().Select(t => t.Name)));
             DialogTests.field<ucIPs>(form, "ips")._add("127.0.0.2", true);
             DialogTests.field<NumericUpDown>(form, "nudNetTimeout").Value = 2;
             form.Close();

@@ -197,7 +197,7 @@ namespace BrinoBex
                 // In debug mode a tabsPS page is removed as well; adding that page elsewhere would
                 // change which page index 1 refers to.
                 if (g.appDebug) { tabsPS.TabPages.RemoveAt(1); }
-                tabsLORBELIX.TabPages.RemoveAt(4);
+                tabsLORBELIX.TabPages.Remove(tabPImages);
                 tabsPU.TabPages.RemoveAt(0);
                 pnlPUUpload.Visible = false;
                 // Page 4 is removed before page 3 so that removing the first one does not shift

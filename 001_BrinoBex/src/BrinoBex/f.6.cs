@@ -663,7 +663,8 @@ namespace BrinoBex
         private void ipInit()
         {
             nics = new DradaRa.ccNICReader().getNics();
-            lIP.Text = nics.Count > 0 ? nics[0].ip : "";
+            DradaRa.ccNIC n = nics.Find(x => x.ip != "" && x.status == "Up") ?? nics.Find(x => x.ip != "");
+            lIP.Text = n != null ? n.ip : "";
         }
 
         private void lIP_Click(object sender, System.EventArgs e)
@@ -763,6 +764,7 @@ namespace BrinoBex
         {
             dlgIPImport dI = new dlgIPImport(ref g);
             if (dI.ShowDialog() != DialogResult.OK) return;
+            ips._saveIPs();
             ipsGet();
             // Imported addresses are added with false, unlike the single add, and are then saved
             // and reloaded in one pass.

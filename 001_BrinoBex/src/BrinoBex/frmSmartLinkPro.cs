@@ -157,7 +157,7 @@ namespace BrinoBex
         #region Utilities
         private void btnPUCopyDG_Click(object sender, System.EventArgs e)
         {
-            switch (tabsPU.SelectedIndex)
+            switch (Array.IndexOf(new[] { tabPUU, tabPUD, tabPULog }, tabsPU.SelectedTab))
             {
                 case 0:
                     dgv.dgCopy(dgPUU);
@@ -174,7 +174,7 @@ namespace BrinoBex
         private void btnPUClearDG_Click(object sender, System.EventArgs e)
         {
             lPUStatus.Text = "";
-            switch (tabsPU.SelectedIndex)
+            switch (Array.IndexOf(new[] { tabPUU, tabPUD, tabPULog }, tabsPU.SelectedTab))
             {
                 case 0:
                     dtPUU.Clear();
@@ -349,10 +349,12 @@ namespace BrinoBex
         private void factoryLoad(string pFname)
         {
             cf = new cFactory(ref g, ref psx, "");
-            cbFDefaultTest.SelectedIndex = cbFDefaultTest.Items.Count - 1;
+            // Before default.cf is first saved, the last test and this PC's zone are preselected.
+            bool vSaved = File.Exists(g.appPath + "default.cf");
+            cbFDefaultTest.SelectedIndex = vSaved ? cf.testB : cbFDefaultTest.Items.Count - 1;
             // The op-mode text must match the capSplit form used when the list was filled.
             cbFOpMode.SelectedIndex = cbFOpMode.FindStringExact(g.capSplit(cf.opMode.ToString()));
-            cbFTimeZone.SelectedIndex = cbFTimeZone.FindStringExact("UTC " + cf.timeZone.ToString());
+            cbFTimeZone.SelectedIndex = vSaved ? cbFTimeZone.FindStringExact("UTC " + (cf.timeZone > -1 ? "+" : "") + cf.timeZone.ToString()) : -1;
             // When no list entry matches the saved zone, this PC's own UTC offset is selected
             // instead.
             if (cbFTimeZone.SelectedIndex < 0) { cbFTimeZone.SelectedIndex = cbFTimeZone.FindStringExact(lFTimeZoneThis.Text); }

@@ -101,18 +101,20 @@ namespace BrinoBex
                 return i;            
             }
         }        
-        public void _selectAll(bool pSelected) { foreach (DataGridViewRow r in dg.Rows) r.Cells["cbx"].Value = pSelected; }
+        public void _selectAll(bool pSelected) { foreach (DataGridViewRow r in dg.Rows) r.Cells["cbx"].Value = pSelected; total(); }
         public void _deleteSelected()
         {
-            // Walks backwards so RemoveAt(i) never shifts a row that is still to be visited.
+            // Walks backwards so removing row i never shifts a row that is still to be visited. The
+            // row is removed from the bound table, so the grid drops it as well.
             for (int i = dg.Rows.Count - 1; i > -1 ; i--)
                 if ((bool)dg.Rows[i].Cells["cbx"].Value)
                 {
-                    dg.Rows.RemoveAt(i);
+                    dtIPL.Rows.Remove(((System.Data.DataRowView)dg.Rows[i].DataBoundItem).Row);
                 }
             
             cbxAll.Checked = false;
             dg.ClearSelection();
+            total();
         }
         public void _selectClear() { dg.ClearSelection(); }
         /// <summary>
