@@ -63,6 +63,7 @@ namespace BrinoBex.Tests
         {
             using (App a = new App(App.ip1))
             {
+                Assert.False(a.get<Control>("btnPSCapsGetCount").Bounds.IntersectsWith(a.get<Control>("label64").Bounds));
                 a.click("btnPSCapDelete");
                 App.input(App.ip1 + " capture");
                 Assert.StartsWith(App.ip1 + " capture", App.input(App.ip1 + " capture"));
@@ -71,6 +72,8 @@ namespace BrinoBex.Tests
                 Assert.Equal("Screen Captures: " + count, StatusJobTests.row(a, "dgPSCapsLog", App.ip1));
                 a.click("btnPSCapsGetList");
                 Assert.Equal(count, a.rows("dgPSCapsList").Count);
+                Assert.Equal("Screen Captures", a.get<Label>("label64").Text);
+                Assert.DoesNotContain("Operation Stopped", a.messages);
                 Size shown = Size.Empty;
                 a.dialogs.Enqueue(d => { shown = d.Controls.OfType<PictureBox>().Single().Image.Size; d.Close(); });
                 a.cellClick("dgPSCapsList", "name", 0);
@@ -78,6 +81,8 @@ namespace BrinoBex.Tests
                 a.click("btnPSCapDelete");
                 a.click("btnPSCapsGetCount");
                 Assert.Equal("Screen Captures: 0", StatusJobTests.row(a, "dgPSCapsLog", App.ip1));
+                a.click("btnPSCapsGetList");
+                Assert.Equal("No Screen Captures", StatusJobTests.row(a, "dgPSCapsLog", App.ip1));
             }
         }
     }

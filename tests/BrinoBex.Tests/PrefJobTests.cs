@@ -34,12 +34,13 @@ namespace BrinoBex.Tests
             using (App a = new App(App.ip1))
             {
                 a.get<ComboBox>("cbPPTimerLED").Text = "29";
+                a.click("rbPPDefaultsCustom");
                 a.click("btnPPCopyFromSmartlog");
                 Assert.Contains("Prefrences copied from SmartLog", a.messages);
                 a.click("btnPSGet");
                 Assert.Equal(StatusJobTests.row(a, "dgPSS", "Timer Led").Replace(" Seconds", ""), a.get<ComboBox>("cbPPTimerLED").Text.TrimStart('0'));
                 a.restart();
-                Assert.Contains("netPort=2101", File.ReadAllText(App.dir + "SLPXI.pref"));
+                Assert.Contains("netPort=2101", File.ReadAllText(App.dir + "SLPXI.custom.pref"));
             }
         }
 
@@ -49,8 +50,12 @@ namespace BrinoBex.Tests
             using (App a = new App(App.ip1))
             {
                 a.click("btnPPCopyFromSmartlog");
+                a.restart();
                 a.click("btnPPCompare");
                 Assert.Contains("All preferences match", a.messages);
+                confirmUpdate(a);
+                a.click("btnPPSet");
+                Assert.Contains(a.rows("dgPP"), r => r[1] == "Updated Preferences");
                 a.get<ComboBox>("cbPPTimerTest").Text = "55";
                 int diffs = 0;
                 a.dialogs.Enqueue(d => { diffs = ((dlgProPrefCompare)d).dtDiff.Rows.Count; d.Close(); });
@@ -125,6 +130,7 @@ namespace BrinoBex.Tests
         {
             using (App a = new App())
             {
+                Assert.StartsWith("Dew Point Trigger = ", a.get<Label>("lPPDewPoint").Text);
                 a.click("btnPPImageScanDown");
                 a.click("btnPPImageScanDown");
                 string low = a.get<Label>("lPPScanImageType").Text;

@@ -843,7 +843,7 @@ namespace BrinoBex
             // 
             // btnPSCapsGetCount
             // 
-            this.btnPSCapsGetCount.Location = new Point(15, 51);
+            this.btnPSCapsGetCount.Location = new Point(15, 110);
             this.btnPSCapsGetCount.Name = "btnPSCapsGetCount";
             this.btnPSCapsGetCount.Size = new Size(220, 27);
             this.btnPSCapsGetCount.TabIndex = 50;

@@ -5,8 +5,8 @@ namespace BrinoBex
 {
     /// <summary>
     /// Compares the unit's statuspref reply with the screen's preferences, both "key=value|..."
-    /// text. Keys only the unit reports are ignored; locationName counts only when it is set
-    /// from the screen.
+    /// text. Keys only the unit reports, and the unit's own readings, are ignored; locationName
+    /// counts only when it is set from the screen.
     /// </summary>
     public class dlgProPrefCompare : dlgCompareBase
     {
@@ -16,6 +16,8 @@ namespace BrinoBex
             foreach (KeyValuePair<string, string> kv in pairs(pScreenPrefs))
             {
                 if (kv.Key == "locationName" && !pLocNameSet) continue;
+                // Readings the unit takes itself are not preferences.
+                if (kv.Key == "logDeleteLast" || kv.Key == "humiditylast" || kv.Key == "tempLast") continue;
                 if (unit.ContainsKey(kv.Key)) diff(pG.capSplit(kv.Key), unit[kv.Key], kv.Value);
             }
         }

@@ -183,6 +183,7 @@ namespace BrinoBex
             // isloaded is set only after the grids and configs are filled, so handlers that check
             // it ignore the change events raised while controls are being populated.
             isloaded = true;
+            setDewPoint();
 
             cbxPPLocNameSet.Checked = p.locNameSet;
             locNameEna();

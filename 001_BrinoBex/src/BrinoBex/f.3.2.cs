@@ -269,7 +269,9 @@ namespace BrinoBex
             dt.Columns.Add("name", typeof(string));
             dt.Columns.Add("file", typeof(string));
             dt.Columns.Add("image", typeof(System.Drawing.Image));
-            if (!sockSR(ccDataTypes.ipCMD.fileList, capsPath, ip, portPro)) { ipTO(dtLog, ip); }
+            if (!sockSR(ccDataTypes.ipCMD.screencapturecount, ip, portPro)) { ipTO(dtLog, ip); }
+            else if (g.toInt(rcvS) == 0) { dtLog.AddprefRow(ip, "No Screen Captures"); }
+            else if (!sockSR(ccDataTypes.ipCMD.fileList, capsPath, ip, portPro)) { ipTO(dtLog, ip); }
             else
             {
                 foreach (string file in rcvS.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
@@ -282,7 +284,8 @@ namespace BrinoBex
                     dtLog.AddprefRow(ip, file + " Downloaded, " + b.Length.ToString() + " bytes");
                 }
             }
-            cancelEnd(label64, btnPSCapsCancel, "Screen Captures");
+            cancelEnd(label64, btnPSCapsCancel);
+            label64.Text = "Screen Captures";
             g.cursorPoint(this);
             dgPSCapsListFormat(dt);
             foreach (DataGridViewRow r in dgPSCapsList.Rows) r.Cells["img"].Value = r.Cells["image"].Value;

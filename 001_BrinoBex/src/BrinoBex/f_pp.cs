@@ -616,7 +616,7 @@ namespace BrinoBex
 
             // The local profile is replaced entirely by the one read from the unit, and then the
             // screen is refilled from it.
-            psx = new DradaRa.ccPrefLORBELIXXi(g.appPath, p.factoryDefaults);
+            psx = new DradaRa.ccPrefLORBELIXXi(g.appPath, rbPPDefaultsFactory.Checked);
             psx.netPort = "2101";
             psx.parse(rcvS);
             loadLORBELIXPrefs();
@@ -661,10 +661,11 @@ namespace BrinoBex
                     {
                         return;
                     }
-
+                    // Nothing differs, so the plain confirmation lists every preference to send.
+                    dlgpc = new dlg_PrefUpdateConfirm(ref g, ref psx, false, ips._checkedCount);
                 }
 
-                dlgpc = new dlg_PrefUpdateConfirm(ref g, ref psx, ref remPSLP, false, ips._checkedCount);
+                if (dlgpc == null) dlgpc = new dlg_PrefUpdateConfirm(ref g, ref psx, ref remPSLP, false, ips._checkedCount);
 
                 #endregion
             }//if (ips._checkedCount == 1)
