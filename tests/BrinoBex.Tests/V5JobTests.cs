@@ -14,6 +14,7 @@ namespace BrinoBex.Tests
         {
             using (App a = new App(App.ip1, App.ip2))
             {
+                a.get<TabControl>("tabsMain").SelectedIndex = 1;
                 a.click("btnVSStatusGet");
                 Assert.Equal(new[] { "Status", "Online", "Online" }, a.rows("dgVS")[0]);
                 a.answer<dlgDateTime>(d => DialogTests.field<DateTimePicker>(d, "dtp").Value = DateTime.Now.AddHours(-2));
@@ -23,6 +24,7 @@ namespace BrinoBex.Tests
                 Assert.InRange((DateTime.Now.AddHours(-2) - DateTime.Parse(StatusJobTests.row(a, "dgVS", "Current Time", 2))).TotalMinutes, -2, 2);
                 a.click("btnVSMasterReset");
                 Assert.Equal("Reset", StatusJobTests.row(a, "dgVS", App.ip1));
+                Assert.False(a.get<Button>("btnVSCancel").Visible);
                 a.click("btnVSCopyStatus");
                 Assert.Contains("Reset", Clipboard.GetText());
                 a.click("btnVSClearStatus");
@@ -35,7 +37,7 @@ namespace BrinoBex.Tests
         [Fact]
         public void PreferencesReadCompareSendAndFactoryDefaults()
         {
-            using (App a = new App(App.ip1))
+            using (App a = new App(true, App.ip1))
             {
                 a.click("btnVGet");
                 Assert.Contains("SmartLog V5 preferences are now shown", a.messages);
@@ -53,6 +55,10 @@ namespace BrinoBex.Tests
                 a.ips._add(App.ip2, true);
                 a.click("btnVPPrefSet");
                 Assert.Equal(2, a.rows("dgVP").Count(r => r[1] == "Preferences Set"));
+                a.tick(App.ip1);
+                a.answer<dlgLogSelect>(d => { });
+                a.click("btnPLGetV5Log");
+                Assert.Contains(a.rows("dgPLV5"), r => r.Any(c => c.Contains("MW07")));
                 a.click("btnVPFactory");
                 a.tick(App.ip2);
                 a.click("btnVGet");
@@ -63,19 +69,23 @@ namespace BrinoBex.Tests
         [Fact]
         public void UsersGenerateUploadCountDownloadClear()
         {
-            using (App a = new App(App.ip1, App.ip2))
+            using (App a = new App(App.ip1, App.ip2, App.ipNone))
             {
-                a.get<TextBox>("tbVUIDFirst").Text = "42";
-                a.get<TextBox>("tbVUIDCount").Text = "4";
+                a.get<TextBox>("tbVUIDFirst").Text = "98";
+                a.get<TextBox>("tbVUIDCount").Text = "5";
+                a.get<CheckBox>("cbxVULeadZeros").Checked = false;
                 a.click("btnVUListAdd");
-                Assert.Equal(4, a.rows("dgVUU").Count);
+                Assert.Equal(5, a.rows("dgVUU").Count);
                 a.click("btnVUUpload");
-                Assert.Equal(2, a.rows("dgVULog").Count(r => r[1].StartsWith("4 IDs Uploaded in")));
+                Assert.Equal(2, a.rows("dgVULog").Count(r => r[1].StartsWith("5 IDs Uploaded in")));
+                Assert.Equal("Timeout", StatusJobTests.row(a, "dgVULog", App.ipNone));
+                a.click("btnVSStatusGet");
+                Assert.Equal("98-102", StatusJobTests.row(a, "dgVS", "Min ID").TrimStart('0') + "-" + StatusJobTests.row(a, "dgVS", "Max ID").TrimStart('0'));
                 a.click("btnVUGetIDCount");
-                Assert.Equal("4", StatusJobTests.row(a, "dgVULog", App.ip2));
+                Assert.Equal("5", StatusJobTests.row(a, "dgVULog", App.ip2));
                 a.tick(App.ip1);
                 a.click("btnVUDownload");
-                Assert.Equal(4, a.rows("dgVUD").Count);
+                Assert.Equal(5, a.rows("dgVUD").Count);
                 a.click("btnVUClearV5IDS");
                 Assert.Equal("IDs Cleared", StatusJobTests.row(a, "dgVULog", App.ip1));
                 a.click("btnVUGetIDCount");
@@ -103,6 +113,7 @@ namespace BrinoBex.Tests
                 a.click("cbxVDelTXs");
                 a.click("btnVTGet");
                 Assert.All(a.rows("dgVT"), r => Assert.Contains("#", r[4]));
+                a.click("btnVTClear");
                 a.pick(folder);
                 a.click("btnVTSave");
                 Assert.Equal(2, File.ReadAllLines(Directory.GetFiles(folder, "V5_TXS_*.V5TX").Single()).Length);

@@ -307,9 +307,9 @@ namespace BrinoBex
             foreach (string ip in ips.ipsSelected)
             {
                 stat(lVSStatus, "Selecting " + ip);
-                // If one address is offline, the whole upload stops here; the addresses after it
-                // are not tried.
-                if (!v5Select(ip)) { stat(lVSStatus, "Offline " + ip); return; }
+                // If one address is offline, it is reported and the upload stops here; the
+                // addresses after it are not tried.
+                if (!v5Select(ip)) { stat(lVSStatus, "Offline " + ip); ipTO(vDT, ip); break; }
                 ticksStart = DateTime.Now.Ticks;
                 vTO = false;
                 ipSelect(ip);
@@ -342,8 +342,8 @@ namespace BrinoBex
                 {
                     string vS;
                     System.Collections.Generic.List<string> vL2 = new System.Collections.Generic.List<string>();
-                    // The upload is sorted ascending by uid2 as text, so the first and last
-                    // entries are used below as the lowest and highest IDs.
+                    // The upload is sorted ascending by uid2 as text; the padded list is sorted
+                    // again below, so its first and last entries are the lowest and highest IDs.
                     dgVUU.Sort(dgVUU.Columns["uid2"], System.ComponentModel.ListSortDirection.Ascending);
                     foreach (DataGridViewRow vR in  dgVUU.Rows)
                     {
@@ -381,6 +381,7 @@ namespace BrinoBex
                     if (!vTO) { if (!v5SR("LE" + g.cr)) { ipTO(vDT, ip); vTO = true;}}
                     // The terminal clock is set to this PC's local time, in yyMMddHHmmss form.
                     if (!vTO) { if (!v5SR("Q" + DateTime.Now.ToString("yyMMddHHmmss") + g.cr)) { ipTO(vDT, ip); vTO = true;}}
+                    vL2.Sort(string.CompareOrdinal);
                     if (!vTO)
                     {
                         // The lowest ID is sent with "WN" and the highest with "WX"; both are
@@ -579,9 +580,9 @@ namespace BrinoBex
             // The file name includes a timestamp to the second, so each save goes to its own file;
             // AppendAllText creates it on the first row.
             string vFN = vFBD.SelectedPath + @"\V5_TXS_" + DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".V5TX";
-            foreach (DataGridViewRow vR in dgVT.Rows)
+            foreach (System.Data.DataRow vR in dtVT.Rows)
             {
-                File.AppendAllText(vFN, vR.Cells["raw"].Value.ToString() + "\r\n");
+                File.AppendAllText(vFN, vR["raw"].ToString() + "\r\n");
             }
             MessageBox.Show("Transactions Saved", "Save Complete");
         }

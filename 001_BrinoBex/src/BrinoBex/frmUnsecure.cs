@@ -544,7 +544,7 @@ namespace BrinoBex
 					}
 				v5SockClose();
 			}
-			stat(lVSStatus, "");
+			cancelEnd(lVSStatus, btnVSCancel);
 		}
 
 		private void btnVSMasterReset_Click(System.Object sender, System.EventArgs e)
@@ -588,7 +588,7 @@ namespace BrinoBex
 					}
 				v5SockClose();
 			}
-			stat(lVSStatus, "");
+			cancelEnd(lVSStatus, btnVSCancel);
 		}
 
 		private void btnVSSearch_Click(System.Object sender, System.EventArgs e)
@@ -858,7 +858,7 @@ namespace BrinoBex
 					}
 			}
 			int i = 0;
-			for (i = 0; i <= vCodes.Length - 2; i++)
+			for (i = 0; i < vCodes.Length; i++)
 			{
 				stat(lVPStatus, "Updating Language Item " + i.ToString() + " of " + vCodes.Length);
 				if (!(v5SR(vCodes[i] + a[i] + g.cr)))
