@@ -19,6 +19,8 @@ namespace BrinoBex
         public int levWL = 0;
         public int testB = 0;
         public int timeZone = 0;
+        // True when the settings were read from the file rather than left at their defaults.
+        public bool fromFile = false;
 
         private string file = "";
         private ccGlobal g;
@@ -39,6 +41,7 @@ namespace BrinoBex
             file = pFile;
             if (File.Exists(file)) 
             {
+                fromFile = true;
                 string[] ss = File.ReadAllLines(file);
                 string s;
                 string[] vs;

@@ -665,7 +665,7 @@ namespace BrinoBex
                     dlgpc = new dlg_PrefUpdateConfirm(ref g, ref psx, false, ips._checkedCount);
                 }
 
-                if (dlgpc == null) dlgpc = new dlg_PrefUpdateConfirm(ref g, ref psx, ref remPSLP, false, ips._checkedCount);
+                else dlgpc = new dlg_PrefUpdateConfirm(ref g, ref psx, ref remPSLP, false, ips._checkedCount);
 
                 #endregion
             }//if (ips._checkedCount == 1)

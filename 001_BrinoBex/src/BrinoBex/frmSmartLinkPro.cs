@@ -333,8 +333,8 @@ namespace BrinoBex
             // Time zones run from UTC -12 to UTC +14. Zero and positive values get "+", so index 0
             // is "UTC -12", index 4 is "UTC -8" and index 12 is "UTC +0".
             for (int i = -12; i < 15; i++)
-            { cbFTimeZone.Items.Add("UTC " + (i > -1 ? "+" : "") + i.ToString()); }
-            lFTimeZoneThis.Text = "UTC " + (g.utcOffset > -1 ? "+" : "") + g.utcOffset.ToString();
+            { cbFTimeZone.Items.Add(utcText(i)); }
+            lFTimeZoneThis.Text = utcText(g.utcOffset);
             psxF.imageScan = DradaRa.ccPrefLORBELIXXi.imageScanType.HID;
             setImageScan(psxF, pbPFImageScan, lPFScanImageType);
             cbxFKeypad.Checked = true;
@@ -350,11 +350,10 @@ namespace BrinoBex
         {
             cf = new cFactory(ref g, ref psx, "");
             // Before default.cf is first saved, the last test and this PC's zone are preselected.
-            bool vSaved = File.Exists(g.appPath + "default.cf");
-            cbFDefaultTest.SelectedIndex = vSaved ? cf.testB : cbFDefaultTest.Items.Count - 1;
+            cbFDefaultTest.SelectedIndex = cf.fromFile ? cf.testB : cbFDefaultTest.Items.Count - 1;
             // The op-mode text must match the capSplit form used when the list was filled.
             cbFOpMode.SelectedIndex = cbFOpMode.FindStringExact(g.capSplit(cf.opMode.ToString()));
-            cbFTimeZone.SelectedIndex = vSaved ? cbFTimeZone.FindStringExact("UTC " + (cf.timeZone > -1 ? "+" : "") + cf.timeZone.ToString()) : -1;
+            cbFTimeZone.SelectedIndex = cf.fromFile ? cbFTimeZone.FindStringExact(utcText(cf.timeZone)) : -1;
             // When no list entry matches the saved zone, this PC's own UTC offset is selected
             // instead.
             if (cbFTimeZone.SelectedIndex < 0) { cbFTimeZone.SelectedIndex = cbFTimeZone.FindStringExact(lFTimeZoneThis.Text); }
@@ -363,6 +362,11 @@ namespace BrinoBex
             cbFLWH.SelectedIndex = cf.levWH;
             cbFLWL.SelectedIndex = cf.levWL;
         }
+
+        /// <summary>
+        /// A zone as the list shows it: zero and positive offsets get "+", e.g. "UTC +3", "UTC -5".
+        /// </summary>
+        private string utcText(int pOffset) { return "UTC " + (pOffset > -1 ? "+" : "") + pOffset.ToString(); }
 
         private void factoryGet()
         {

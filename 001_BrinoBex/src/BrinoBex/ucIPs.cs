@@ -206,7 +206,6 @@ namespace BrinoBex
         private void cbxAll_Click(object sender, EventArgs e)
         {
             this._selectAll(cbxAll.Checked);
-            total();
         }
         
     }
