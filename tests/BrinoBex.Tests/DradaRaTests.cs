@@ -26,7 +26,7 @@ namespace BrinoBex.Tests
             ccGlobal g = newG();
             ccUser u = new ccUser(ref g);
             u.uid = "1000"; u.uid2 = "00000042"; u.ln = "Smith"; u.fn = "Ann"; u.ereq = "3";
-            u.admin = true; u.keypad = false; u.pinex = new DateTime(2025, 3, 4, 5, 6, 7);
+            u.admin = true; u.keypad = false; u.pinex = new DateTime(2025, 3, 4, 5, 6, 7); u.eloc = "Bay 2";
             string s = u.uString;
             Assert.StartsWith("1000;00000042;admin=True,", s);
             Assert.Contains("pinex=250304050607,", s);
@@ -38,6 +38,14 @@ namespace BrinoBex.Tests
             Assert.True(r.admin);
             Assert.False(r.keypad);
             Assert.Equal(u.pinex, r.pinex);
+            Assert.Equal("Bay 2", r.eloc);
+
+            Assert.True(u.save(true));
+            Assert.Equal("Smith", new ccUser(ref g, "00000042", ccUser.eIDType.uid2).ln);
+            ccUser byUID = new ccUser(ref g);
+            byUID.uid = "1000";
+            byUID.getUser();
+            Assert.Equal("Smith", byUID.ln);
         }
 
         [Fact]
@@ -56,6 +64,25 @@ namespace BrinoBex.Tests
             Assert.Equal("00000042", tx.u.uid2);
             Assert.Equal(ccTX.pfTypes.Pass, tx.pfOverall);
             Assert.Equal("-1", g.dec("not a cipher text"));
+
+            // Foot or wrist: wrist 1 passes and wrist 2 is low.
+            ccUser u = new ccUser(ref g);
+            u.uid = "1000"; u.uid2 = "00000042"; u.ereq = "4"; u.eret = "04:30";
+            u.save(true);
+            psx.raw = "21001281020100000000";
+            tx = new ccTX(g, psx, u, ccTX.idSrources.barcode, ccTX.txTypes.esd);
+            Assert.EndsWith("0000004233", tx.v5raw);
+            // A pass sets the retest time from the retest hours and minutes.
+            psx.raw = "22001281128100000000";
+            tx = new ccTX(g, psx, u, ccTX.idSrources.barcode, ccTX.txTypes.esd);
+            tx.save(true);
+            Assert.Equal(g.dtToS(tx.dt.AddHours(4).AddMinutes(30)), g.dtToS(new ccUser(ref g, "00000042", ccUser.eIDType.uid2).etdt));
+
+            ccXiAnalog a = new ccXiAnalog();
+            Assert.Equal(">50 M", a.getOhms(psx, "2541", ccXiAnalog.WristOrFoot.wrist1));
+            a.setValues("0.01", "0", "254", "261e3", "5.11e6", "30e6", "261e3", "5.11e6", "50e6", "500e6", "2e9");
+            Assert.Equal("90 K", a.getOhms(psx, "1281", ccXiAnalog.WristOrFoot.wrist1));
+            Assert.Equal("688 M", a.getOhms(psx, "1284", ccXiAnalog.WristOrFoot.foot));
         }
 
         [Fact]
@@ -107,7 +134,9 @@ namespace BrinoBex.Tests
                     byte[] b = new byte[100];
                     while (!req.Contains(g.eot)) req += Encoding.ASCII.GetString(b, 0, s.Read(b, 0, b.Length));
                     got = req;
-                    byte[] r = Encoding.ASCII.GetBytes("7" + g.eot);
+                    s.Write(Encoding.ASCII.GetBytes("7"), 0, 1);
+                    Thread.Sleep(100);
+                    byte[] r = Encoding.ASCII.GetBytes("8" + g.eot);
                     s.Write(r, 0, r.Length);
                     Thread.Sleep(200);
                 }
@@ -118,7 +147,7 @@ namespace BrinoBex.Tests
             t.Join();
             l.Stop();
             Assert.Equal("usercount" + g.eot, got);
-            Assert.Equal("7", ip.rcvS);
+            Assert.Equal("78", ip.rcvS);
             Assert.False(ip.ipSR("usercount", "127.0.0.1", port, 300, false));
         }
 
@@ -126,15 +155,15 @@ namespace BrinoBex.Tests
         public void IPListReadsSavesAndIgnoresDuplicates()
         {
             ccGlobal g = newG();
-            File.WriteAllText(g.appPath + "ips.pref", "127.0.0.3,False\r\n127.0.0.2,True\r\n");
+            File.WriteAllText(g.appPath + "ips.pref", "127.0.0.3,False\r\n127.0.0.2,True\r\n127.0.0.4\r\n");
             ccIPList l = new ccIPList(ref g, true);
-            Assert.Equal(new[] { "127.0.0.2", "127.0.0.3" }, l.ips.ToArray());
+            Assert.Equal(new[] { "127.0.0.2", "127.0.0.3", "127.0.0.4" }, l.ips.ToArray());
             Assert.Equal(1, l.countSelected);
             l.add("127.0.0.2", false);
-            Assert.Equal(2, l.count);
+            Assert.Equal(3, l.count);
             l.delSelected();
             Assert.True(l.save());
-            Assert.Equal("127.0.0.3,False\r\n", File.ReadAllText(g.appPath + "ips.pref"));
+            Assert.Equal("127.0.0.3,False\r\n127.0.0.4,False\r\n", File.ReadAllText(g.appPath + "ips.pref"));
         }
 
         [Fact]

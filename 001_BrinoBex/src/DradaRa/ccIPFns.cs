@@ -80,8 +80,9 @@ namespace DradaRa
 
                 if (!sock.Connected)
                 {
-                    // The socket is dropped on a failed connect so the next call builds a new one
-                    // instead of reusing a dead socket.
+                    // The socket is closed and dropped on a failed connect so the next call builds
+                    // a new one instead of reusing a dead socket.
+                    sock.Close();
                     sock = null;
                     return false;
                 }
@@ -92,25 +93,28 @@ namespace DradaRa
                     // The receive buffer grows to 2,000,000 bytes so that one Receive can take a
                     // large reply in a single read.
                     Array.Resize(ref rcvB, 2000000);
-                    int size = sock.Available;
-                    // Waits up to pTimeoutMS for the first bytes. Only one Receive is made, so a
-                    // reply that arrives in several pieces is cut short at the first piece.
-                    while (DateTime.Now < dtEnd && size < 1)
+                    // Waits up to pTimeoutMS for the reply. A reply that arrives in several
+                    // pieces is read piece by piece until its eot.
+                    do
                     {
-                        size = sock.Available;
-                        if (size == 0) Thread.Sleep(5);
-                    }
+                        int size = sock.Available;
+                        while (DateTime.Now < dtEnd && size < 1)
+                        {
+                            size = sock.Available;
+                            if (size == 0) Thread.Sleep(5);
+                        }
 
-                    if (size > 0)
-                    {
-                        size = sock.Receive(rcvB);
-                        string strTmp = System.Text.Encoding.ASCII.GetString(rcvB, 0, size);
-                        if (strTmp.Contains(g.eot))
-                            dtEnd = DateTime.Now; // exit while loop
-                        else
-                            g.bInit(ref rcvB);
-                        rcvS += strTmp.Replace(g.eot, ""); // remove eot
-                    }
+                        if (size > 0)
+                        {
+                            size = sock.Receive(rcvB);
+                            string strTmp = System.Text.Encoding.ASCII.GetString(rcvB, 0, size);
+                            if (strTmp.Contains(g.eot))
+                                dtEnd = DateTime.Now; // exit while loop
+                            else
+                                g.bInit(ref rcvB);
+                            rcvS += strTmp.Replace(g.eot, ""); // remove eot
+                        }
+                    } while (DateTime.Now < dtEnd);
                     // Only port 2101 connections are closed here, and only when they are not being
                     // reused. Sockets on other ports stay open in sock.
                     if (pPort == 2101)
@@ -149,7 +153,7 @@ namespace DradaRa
                         Thread.Sleep(100);
                     }
                 }
-                if (!sock.Connected) return false;
+                if (!sock.Connected) { sock.Close(); return false; }
                 if (sock.Connected)
                 {
                     sock.Send(pBytes);
@@ -159,9 +163,9 @@ namespace DradaRa
                         int size = sock.Available;
                         if (size > 0)
                         {
-                            // This reads into whatever rcvB currently holds. After ipSRBytesGet it
-                            // may be small or empty, and after the other ipSR it is 2,000,000
-                            // bytes.
+                            // rcvB is sized to the bytes pending, since ipSRBytesGet or a new
+                            // instance may leave it empty.
+                            Array.Resize(ref rcvB, size);
                             size = sock.Receive(rcvB);
                             if (size > 0)
                             {
@@ -175,6 +179,7 @@ namespace DradaRa
                         }
                         Thread.Sleep(20);
                     }
+                    sock.Close();
                 }
             }
             catch (Exception ex)
@@ -209,7 +214,7 @@ namespace DradaRa
                         Thread.Sleep(50);
                     }
                 }
-                if (!sock.Connected) return false;
+                if (!sock.Connected) { sock.Close(); return false; }
                 if (sock.Connected)
                 {
                     sock.Send(sndB);
@@ -227,6 +232,7 @@ namespace DradaRa
                         }
                         Thread.Sleep(20);
                     }
+                    sock.Close();
                 }
             }
             catch (Exception ex)

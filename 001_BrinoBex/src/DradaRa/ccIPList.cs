@@ -36,10 +36,10 @@ namespace DradaRa
                     arr1 = str.Split(',');
                     ips.Add(arr1[0]);
                     try {
-                        // A line with no comma adds its address but no flag, which leaves the
-                        // lists out of step and breaks later index use. A bool's ToString gives
-                        // "True" or "False", so g.bTrue must match save().
-                        selected.Add(arr1[1] == g.bTrue);
+                        // A line with no comma adds its address unticked, so the lists stay in
+                        // step. A bool's ToString gives "True" or "False", so g.bTrue must match
+                        // save().
+                        selected.Add(arr1.Length > 1 && arr1[1] == g.bTrue);
                     } catch { }
                 }
             }

@@ -39,6 +39,7 @@ namespace DradaRa
                 dataLine = status + ", Round Trip Time=" + roundTripTime;
             }
             catch (Exception ex) { dataLines = "Error: " + ex.Message; }
+            finally { pingSender.Dispose(); }
         }
 
     }

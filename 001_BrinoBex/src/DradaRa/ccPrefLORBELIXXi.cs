@@ -873,13 +873,11 @@ namespace DradaRa
         public void save() { save(""); }
 
         /// <summary>
-        /// pCallFrom is not used here. The file is deleted before the new text is written, so
-        /// between the two steps no settings file exists on disk.
+        /// pCallFrom is not used here. The new text is written beside the file first, and the old
+        /// file is replaced only when that write succeeds.
         /// </summary>
         public void save(string pCallFrom)
         {
-            if (File.Exists(prefFile))
-                File.Delete(prefFile);
 
             string s = "";
             s += getLine(p.acCode, acCode);
@@ -971,8 +969,10 @@ namespace DradaRa
             s += getLine(p.xiPort, xiPort);
             s += getLine(p.xiVer, xiVer);
             
-            // The result of the write is not checked here.
-            FileWriteAllText(prefFile, s);
+            if (!FileWriteAllText(prefFile + ".new", s)) return;
+            if (File.Exists(prefFile))
+                File.Delete(prefFile);
+            File.Move(prefFile + ".new", prefFile);
 
             // The presence of the mlog file mirrors diagLogTouch. File.Delete does not throw when
             // the file is already absent.
@@ -1008,7 +1008,7 @@ namespace DradaRa
             try 
             { 
                 if (!isWindows)
-                   Process.Start("sync", "");  //don't wait, don't need to wait.
+                   Process.Start("sync", "")?.Dispose();  //don't wait, don't need to wait.
             }
             catch 
             {

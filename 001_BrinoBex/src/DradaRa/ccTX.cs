@@ -738,10 +738,12 @@ namespace DradaRa
                         }
                         else if (pfw2 == "1") // Wrist2 LOW
                         {
+                            v5raw = v5raw + "33"; //WRIST_LOW
                             pfOverall = pfTypes.Low;
                         }
                         else if (pfw2 == "3") // Wrist2 HIGH
                         {
+                            v5raw = v5raw + "22"; //WRIST_HIGH
                             pfOverall = pfTypes.High;
                         }
 
@@ -1147,15 +1149,15 @@ namespace DradaRa
                     try
                     {
                         // A single-character retest value is widened, for example "8" becomes
-                        // "08:00". Hours are then read from characters 0-1 and minutes from
-                        // characters 2-3.
+                        // "08:00". Hours are then read from the first two characters and minutes
+                        // from the last two, so "0400" and "04:30" both read.
                         if (u.eret.Length == 1)
                         {
                             u.eret = "0" + u.eret + ":00";
                         }
                         // Only a Pass sets the next retest in the future, at record time plus the
                         // retest hours and minutes. Any other result makes the retest due now.
-                        u.etdt = (pfOverall == pfTypes.Pass) ? dt.AddHours(g.toInt(u.eret.Substring(0, 2))).AddMinutes(g.toInt(u.eret.Substring(2, 2))) : DateTime.Now;
+                        u.etdt = (pfOverall == pfTypes.Pass) ? dt.AddHours(g.toInt(u.eret.Substring(0, 2))).AddMinutes(g.toInt(u.eret.Substring(u.eret.Length - 2, 2))) : DateTime.Now;
                     }
                     catch (Exception ex)
                     {

@@ -18,14 +18,14 @@ namespace DradaRa
             g = pG;
         }
         /// <summary>
-        /// Lookup by uid goes through the .uid file to find uid2 first. The .uid contents are used
-        /// without g.dec here, unlike getUser. If either file is missing, the object keeps its
-        /// field defaults.
+        /// Lookup by uid goes through the .uid file to find uid2 first. The .uid contents are plain
+        /// text, as save writes them. If either file is missing, the object keeps its field
+        /// defaults.
         /// </summary>
         public ccUser(ref ccGlobal pG, string pID, eIDType pIDType)
         {
             g = pG;
-            ufile = g.appPathUsers + pID + (pIDType == eIDType.uid ? ".uid" : ".tid");
+            ufile = g.appPathUsers + (pIDType == eIDType.uid ? pID + ".uid" : pID.TrimStart('0') + ".tid");
             if (!File.Exists(ufile)) return;
             if (pIDType == eIDType.uid)
             {
@@ -33,7 +33,7 @@ namespace DradaRa
                 ufile = g.appPathUsers + uid2 + ".tid";
             }
             if (!File.Exists(ufile)) return;
-            parse(g.dec(File.ReadAllText(ufile)));
+            parse(read(ufile));
         }
 
         /// <summary>
@@ -42,16 +42,16 @@ namespace DradaRa
         /// </summary>
         public void getUser()
         {
-            ufile = g.appPathUsers + uid2 + ".tid";
+            ufile = file;
             if (!File.Exists(ufile))
             {
                 ufile = g.appPathUsers + uid + ".uid";
                 if (!File.Exists(ufile)) return;
-                uid2 = g.dec(File.ReadAllText(ufile));
-                ufile = g.appPathUsers + uid2 + ".tid";
+                uid2 = File.ReadAllText(ufile);
+                ufile = file;
             }
             if (!File.Exists(ufile)) return;
-            parse(g.dec(File.ReadAllText(ufile)));
+            parse(read(ufile));
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace DradaRa
             {
                 // The format depends on whether the .tid file exists. Without it, "Unknown ID" is
                 // returned only when ln is empty.
-                if (!File.Exists(g.appPathUsers + uid2 + ".tid"))
+                if (!File.Exists(file))
                 {
                     return ln == "" ? "Unknown ID" : ln + (", " + fn + " " + mn == ",  " ? "" : ", " + fn + " " + mn);
                 }
@@ -165,8 +165,7 @@ namespace DradaRa
         }
 
         /// <summary>
-        /// Leading zeros are trimmed from the file name, so "007" and "7" share one file. The
-        /// constructors and getUser build paths from the untrimmed uid2.
+        /// Leading zeros are trimmed from the file name, so "007" and "7" share one file.
         /// </summary>
         public string file
         {
@@ -175,6 +174,9 @@ namespace DradaRa
                 return g.appPathUsers + uid2.TrimStart('0') + ".tid";
             }
         }
+
+        // A record is read back the way save wrote it: encoded only when g.encodeUsers is set.
+        private string read(string pFile) { return g.encodeUsers ? g.dec(File.ReadAllText(pFile)) : File.ReadAllText(pFile); }
 
         /// <summary>
         /// Returns false only when the users folder can't be created. Otherwise the result is
@@ -193,7 +195,7 @@ namespace DradaRa
                 g.FileWriteAllText(g.appPathUsers + uid + ".uid", uid2.TrimStart('0'));
                 if (!File.Exists(g.appPathUsers + uid + ".uid"))
                 {
-                    if (!File.Exists(file)) g.logSys("2 err saving file:" + g.appPathUsers + uid + ".uid", "ccUser");
+                    g.logSys("2 err saving file:" + g.appPathUsers + uid + ".uid", "ccUser");
                 }
             }
             return File.Exists(file);
@@ -212,6 +214,7 @@ namespace DradaRa
                 s += addVal(p.admin, admin.ToString());
                 s += addVal(p.cert, g.dtToS(cert));
                 s += addVal(p.dept, dept);
+                s += addVal(p.eloc, eloc);
                 s += addVal(p.email, email);
                 s += addVal(p.ereq, ereq);
                 s += addVal(p.eret, eret);

@@ -53,9 +53,9 @@ namespace DradaRa
         
         public string getOhms(ccPrefLORBELIXXi pPSX, string pAD, string pC, WristOrFoot pWF) 
         {
-            // Overwrites f4 on every call, so a value from setValues is lost. The result is 27e3
-            // with foot10K and 1e9 without.
-            f4 = pPSX.foot10K ? ((double) 27e3) : (double) 1e9;
+            // With foot10K the fifth foot reference is 27e3; otherwise it is f4, 1e9 unless
+            // setValues changed it.
+            double f5 = pPSX.foot10K ? ((double) 27e3) : f4;
             double c = Convert.ToDouble(pC);
             double ad = Convert.ToDouble(pAD);
             if (pWF == WristOrFoot.wrist1 || pWF == WristOrFoot.wrist2)
@@ -66,13 +66,15 @@ namespace DradaRa
             }
             else
             {
-                c = c == 0 ? f0 : c == 1 ? f1 : c == 2 ? f2 : c == 3 ? f3 : c == 4 ? f4 : 0;
+                c = c == 0 ? f0 : c == 1 ? f1 : c == 2 ? f2 : c == 3 ? f3 : c == 4 ? f5 : 0;
             }
             cValue = c;
-            // Uses the literal 0.01979, not the factor field. Example: ad=128, c=w1=261e3 gives
+            // Example with the default factor 0.01979: ad=128, c=w1=261e3 gives
             // 5/(0.01979*128)≈1.974, 1/0.974≈1.027, ohm≈268 K. With ad=0, the division yields
-            // infinity and ohm becomes 0.
-            ohm = c * (1 / ((5.0 / (.01979 * ad)) - 1));
+            // infinity and ohm becomes 0. A reading at or past saturation (factor*ad >= 5) is
+            // above every range.
+            ohm = c * (1 / ((5.0 / (factor * ad)) - 1));
+            if (ohm < 0) ohm = double.PositiveInfinity;
             if (pPSX.foot10K)
             {
                 if (ohm < 5000)
