@@ -99,9 +99,31 @@ namespace BrinoBex.Tests
         /// </summary>
         public void click(string pControl)
         {
-            Control c = get<Control>(pControl);
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+            onClick(get<Control>(pControl));
             Application.DoEvents();
+        }
+
+        static void onClick(Control c) { typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty }); }
+
+        /// <summary>
+        /// Presses pButton, as a user would, once the status label pLabel starts to show pText.
+        /// </summary>
+        public void cancelAt(string pLabel, string pText, string pButton)
+        {
+            Label l = get<Label>(pLabel);
+            EventHandler h = null;
+            h = (s, e) => { if (l.Text.StartsWith(pText)) { l.TextChanged -= h; onClick(get<Control>(pButton)); } };
+            l.TextChanged += h;
+        }
+
+        /// <summary>
+        /// Whether a control is shown once the tabs that hold it are picked.
+        /// </summary>
+        public bool shown(string pControl)
+        {
+            Control c = get<Control>(pControl);
+            for (Control p = c; p != null; p = p.Parent) if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
+            return c.Visible;
         }
 
         /// <summary>

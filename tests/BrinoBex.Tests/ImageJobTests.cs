@@ -32,6 +32,8 @@ namespace BrinoBex.Tests
             {
                 a.pick(jpg);
                 a.click("btnPISSelectCustomImage");
+                a.pick(App.dir + "images/imagescancustom.jpg");
+                a.click("btnPISSelectCustomImage");
                 a.click("rbImageScanCustom");
                 a.restart();
                 a.click("btnPISUpload");
@@ -55,6 +57,12 @@ namespace BrinoBex.Tests
                 Assert.Equal("2", StatusJobTests.row(a, "dgPSS", "Image Scan Set"));
                 a.click("rbPFWImageSet1");
                 a.click("btnPFWUpload");
+                string jpg = Path.Combine(Path.GetTempPath(), "bbx-wrist.jpg");
+                using (Bitmap b = new Bitmap(40, 30)) b.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+                a.pick(jpg);
+                a.click("btnWristFail");
+                a.click("btnPFWSaveCustom");
+                Assert.Equal("bbx-wrist.jpg", a.get<DradaRa.ccPrefLORBELIXXi>("psx").imageWristFail);
             }
         }
 

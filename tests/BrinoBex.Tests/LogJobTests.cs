@@ -25,8 +25,11 @@ namespace BrinoBex.Tests
                 a.click("btnPLGetComBC");
                 Assert.True(has(a, "dgPLBC", "00000555"));
                 a.answer<dlgLogSelect>(d => { });
+                System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
+                a.get<Label>("lPLStatus").TextChanged += (s, e) => seen.Add(((Label)s).Text);
                 a.click("btnPLGetHID");
                 Assert.True(has(a, "dgPLHID", "00000556"));
+                Assert.Contains(seen, t => t.StartsWith("Downloading HID Log, Line"));
                 a.answer<dlgLogSelect>(d => { });
                 a.click("btnPLGetNetLog");
                 Assert.True(has(a, "dgPLNet", "connect"));

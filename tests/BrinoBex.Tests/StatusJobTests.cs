@@ -17,12 +17,13 @@ namespace BrinoBex.Tests
         [Fact]
         public void GetStatusAndInfoOfTwoUnits()
         {
-            using (App a = new App(App.ip1, App.ip2))
+            // No unit answers on 127.0.0.1, the first address in the list.
+            using (App a = new App("127.0.0.1", App.ip1, App.ip2))
             {
                 a.click("btnPSGet");
-                Assert.Equal("Online", row(a, "dgPSS", "- Status", 2));
-                Assert.Equal("1.0.0", row(a, "dgPSS", "- Version", 1));
-                Assert.Equal("SL127000000003", row(a, "dgPSI", "Smart Log Serial Number", 2));
+                Assert.Equal("Online", row(a, "dgPSS", "- Status", 3));
+                Assert.Equal("1.0.0", row(a, "dgPSS", "- Version", 2));
+                Assert.Equal("SL127000000003", row(a, "dgPSI", "Smart Log Serial Number", 3));
             }
         }
 
@@ -57,6 +58,9 @@ namespace BrinoBex.Tests
                 Assert.Equal("Enabled", row(a, "dgPSS", App.ip1));
                 a.click("btnPSGet");
                 Assert.Equal("True", row(a, "dgPSI", "Enabled", 1));
+                a.cancelAt("lPSStatus", "Enabling " + App.ip2, "btnPSCancel");
+                a.click("btnPSEnable");
+                Assert.Equal("Enabled", row(a, "dgPSS", App.ip1));
             }
         }
 

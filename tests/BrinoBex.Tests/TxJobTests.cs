@@ -43,6 +43,12 @@ namespace BrinoBex.Tests
             using (App a = new App(App.ip1))
             {
                 threeScans(a);
+                a.cancelAt("lPTStatus", "Downloading Transaction 0", "btnPTCancel");
+                a.click("btnPTDownload");
+                Assert.Contains("Operation Stopped", a.messages);
+                a.pick(Path.GetTempPath());
+                a.click("btnPTTEAM5Export");
+                a.dialogs.Clear();
                 a.click("btnPTDownload");
                 var rows = a.rows("dgPTD");
                 rows = rows.OrderBy(r => r[4]).ToList();

@@ -34,11 +34,16 @@ namespace BrinoBex.Tests
                 Assert.StartsWith("7777;00000077;admin=" + (admin != "True"), r.Cells["ustring"].Value.ToString());
                 Assert.Contains(",ereq=3,", r.Cells["ustring"].Value.ToString());
                 Assert.Contains(",keypad=" + (keypad != "True") + ",", r.Cells["ustring"].Value.ToString());
+                a.cellClick("dgPUU", "uid", 0);
+                Assert.Equal(DataGridViewColumnSortMode.Automatic, a.get<DataGridView>("dgPUU").Columns["uid"].SortMode);
 
                 a.click("btnPUUpload");
                 Assert.Equal(2, a.rows("dgPULog").Count(l => l[1].StartsWith("Upload Complete")));
                 a.click("btnPUCount");
                 Assert.Equal(2, a.rows("dgPULog").Count(l => l[1] == "ID Count: 5"));
+                a.cancelAt("lPUStatus", "Getting ID Count " + App.ip2, "btnPUCancel");
+                a.click("btnPUCount");
+                Assert.False(a.shown("btnPUCancel"));
                 a.tick(App.ip2);
                 a.click("btnPUDownload");
                 Assert.Equal(5, a.rows("dgPUD").Count);

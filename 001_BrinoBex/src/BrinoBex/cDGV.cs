@@ -66,14 +66,13 @@ namespace BrinoBex
                 {
                     if (q.Visible)
                     {
-                        // A null cell throws here and is skipped, so that row loses a column and
-                        // later values shift left.
-                        try { r += u.Cells[q.Index].Value.ToString() + "\t"; }
+                        // A null cell is copied as empty text, so later values keep their column.
+                        try { r += u.Cells[q.Index].Value + "\t"; }
                         catch { }
                     }
                 }
                 // Rows with no values are dropped entirely.
-                if (r != "")
+                if (r.Trim('\t') != "")
                 {
                     // NUL characters are replaced because they would cut off clipboard text.
                     r = r.Replace('\0', '_');

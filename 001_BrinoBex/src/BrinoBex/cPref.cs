@@ -126,10 +126,9 @@ namespace BrinoBex
           rec = line;
           try
           {
-            // Only the text between the first and second comma is used, so a value containing a
-            // comma, such as a folder path, is cut short. A line with no comma throws on f[1], and
-            // only that line is skipped.
-            f = rec.Split(',');
+            // The value is all the text after the first comma, so a folder path may hold commas. A
+            // line with no comma throws on f[1], and only that line is skipped.
+            f = rec.Split(new char[] { ',' }, 2);
             recs = f[0];
             sVal = f[1];
 

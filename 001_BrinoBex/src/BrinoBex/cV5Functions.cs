@@ -58,16 +58,17 @@ namespace BrinoBex
 
         if (!sockV5.Connected)  // didn't work
         {
+          sockV5.Close(); sareConnect.Dispose();
           return false;
         }
 
         // connected, see if it answers a status inquiry, which tells us V5 or V5 emulation
         if (v5SR(esc + "S00", 500))
         {
-          // A reply starting with "Pro" gives "SL Pro". Any other reply is appended as-is, so a
-          // reply of "5\r" yields "SL V5\r". If the version query gets no reply, model keeps its
-          // previous value.
-          if (v5SR("V" + cr, 1000)) model = ((rcvV5.Replace(cr,"").StartsWith("Pro")) ? "SL Pro" : "SL V" + rcvV5);
+          // A reply starting with "Pro" gives "SL Pro". Any other reply is appended without its
+          // carriage return, so a reply of "5\r" yields "SL V5". If the version query gets no
+          // reply, model keeps its previous value.
+          if (v5SR("V" + cr, 1000)) model = ((rcvV5.Replace(cr,"").StartsWith("Pro")) ? "SL Pro" : "SL V" + rcvV5.Replace(cr,""));
           sockV5.Close();
           return true;
         }

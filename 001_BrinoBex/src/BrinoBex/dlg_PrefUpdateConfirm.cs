@@ -250,8 +250,8 @@ namespace BrinoBex
                 {
                     if (dr.Cells[dc.Name].Visible)
                     {
-                        // A null cell value would throw here.
-                        strCopy += dr.Cells[dc.Name].Value.ToString() + "\t";
+                        // A null cell value is copied as empty text.
+                        strCopy += dr.Cells[dc.Name].Value + "\t";
                     }
                 }
                 strCopy += "\r\n";

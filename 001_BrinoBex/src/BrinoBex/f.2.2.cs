@@ -136,23 +136,22 @@ namespace BrinoBex
         }
 
         /// <summary>
-        /// This overwrites the file names stored by setFootWristImage with each picture box's full
-        /// ImageLocation. A box showing a built-in resource image has no location, so its entry
-        /// takes that value.
+        /// Stores each picture box's file name, without the folder, as setFootWristImage does. A box
+        /// showing a built-in resource image has no location and keeps the name stored before.
         /// </summary>
         private void btnImagesSave_Click(object sender, EventArgs e)
         {
-            psx.imageWristFail     = pbWristFail.ImageLocation;
-            psx.imageWristPass     = pbWristPass.ImageLocation;
-            psx.imageWristPrompt   = pbWristPrompt.ImageLocation;
-            psx.imageWristNoTest   = pbWristNoTest.ImageLocation;
-            psx.imageLeftFail      = pbLeftFail.ImageLocation;
-            psx.imageLeftPass      = pbLeftPass.ImageLocation;
-            psx.imageLeftNoTest    = pbLeftNoTest.ImageLocation;
-            psx.imageRightFail     = pbRightFail.ImageLocation;
-            psx.imageRightPass     = pbRightPass.ImageLocation;
-            psx.imageRightNoTest   = pbRightNoTest.ImageLocation;
-            psx.imageFootPrompt    = pbFootPrompt.ImageLocation;
+            psx.imageWristFail     = Path.GetFileName(pbWristFail.ImageLocation) ?? psx.imageWristFail;
+            psx.imageWristPass     = Path.GetFileName(pbWristPass.ImageLocation) ?? psx.imageWristPass;
+            psx.imageWristPrompt   = Path.GetFileName(pbWristPrompt.ImageLocation) ?? psx.imageWristPrompt;
+            psx.imageWristNoTest   = Path.GetFileName(pbWristNoTest.ImageLocation) ?? psx.imageWristNoTest;
+            psx.imageLeftFail      = Path.GetFileName(pbLeftFail.ImageLocation) ?? psx.imageLeftFail;
+            psx.imageLeftPass      = Path.GetFileName(pbLeftPass.ImageLocation) ?? psx.imageLeftPass;
+            psx.imageLeftNoTest    = Path.GetFileName(pbLeftNoTest.ImageLocation) ?? psx.imageLeftNoTest;
+            psx.imageRightFail     = Path.GetFileName(pbRightFail.ImageLocation) ?? psx.imageRightFail;
+            psx.imageRightPass     = Path.GetFileName(pbRightPass.ImageLocation) ?? psx.imageRightPass;
+            psx.imageRightNoTest   = Path.GetFileName(pbRightNoTest.ImageLocation) ?? psx.imageRightNoTest;
+            psx.imageFootPrompt    = Path.GetFileName(pbFootPrompt.ImageLocation) ?? psx.imageFootPrompt;
 
             psx.save();
         }

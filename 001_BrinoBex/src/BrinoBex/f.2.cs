@@ -235,10 +235,14 @@ namespace BrinoBex
             p.idLengthV5 = g.toInt(nudVUIDLength.Value);
             p.leadZerosLORBELIX = cbxPPLeadZeros.Checked;
             p.leadZerosV5 = cbxVULeadZeros.Checked;
-            p.sizeH = this.Height;
-            p.sizeW = this.Width;
-            p.locX = Location.X;
-            p.locY = Location.Y;
+            // A minimized window keeps the size and place saved before.
+            if (WindowState != FormWindowState.Minimized)
+            {
+                p.sizeH = this.Height;
+                p.sizeW = this.Width;
+                p.locX = Location.X;
+                p.locY = Location.Y;
+            }
             p.lastTabMain = tabsMain.SelectedIndex;
             p.lastTabLORBELIX = tabsLORBELIX.SelectedIndex;
             p.lastTabV5 = tabsV5.SelectedIndex;
@@ -330,14 +334,14 @@ namespace BrinoBex
             string pDest = "";
             try
             {
-                // Header text is added once for every row, not once in total; with 3 rows and 2
-                // visible columns the first line holds 6 headers.
+                // The header line is taken from the first row's visible cells.
                 foreach (DataGridViewRow r in pDG.Rows)
                 {
                     foreach (DataGridViewColumn c in pDG.Columns)
                     {
                         if (r.Cells[c.Name].Visible) pDest += c.HeaderText + "\t";
                     }
+                    break;
                 }
                 // The row loop below starts on a new line after the header line.
                 pDest += "\r\n";
@@ -345,9 +349,8 @@ namespace BrinoBex
                 {
                     foreach (DataGridViewColumn c in pDG.Columns)
                     {
-                        // A null cell value throws here, and the catch returns whatever text was
-                        // built so far.
-                        if (r.Cells[c.Name].Visible) { pDest = pDest + r.Cells[c.Name].Value.ToString() + "\t"; }
+                        // A null cell value is copied as empty text.
+                        if (r.Cells[c.Name].Visible) { pDest = pDest + r.Cells[c.Name].Value + "\t"; }
                     }
                     pDest += "\r\n";
                 }

@@ -218,7 +218,7 @@ namespace BrinoBex
             // psx.imageScanFile holds the file name under g.appPathImages, as the unit reports it.
             psx.imageScanFile = "imagescancustom.jpg";
             Directory.CreateDirectory(g.appPathImages);
-            File.Copy(fi.FullName, g.appPathImages + psx.imageScanFile, true);
+            if (fi.FullName != new FileInfo(g.appPathImages + psx.imageScanFile).FullName) File.Copy(fi.FullName, g.appPathImages + psx.imageScanFile, true);
             psx.save();
             pbImageScanCustom.ImageLocation = g.appPathImages + psx.imageScanFile;
         }

@@ -359,8 +359,7 @@ namespace BrinoBex
             if (p1.ToLower().Contains("logdays")) { p1 = "LogRetainDays"; }
             if (p1.ToLower().Contains("tempc")) { p1 = "TempDisplay"; p2 = p2.ToLower().StartsWith("true") ? "Celsius" : "Farenheit"; }
             if (p1.ToLower().Contains("tempfreq")) { p1 = "TempCheckFrequency"; p2 = p2 + " Minutes"; }
-            // Unlike the tempfreq line, no space is put before "Seconds" here.
-            if (p1.ToLower().StartsWith("timer")) { p2 = p2 + "Seconds"; }
+            if (p1.ToLower().StartsWith("timer")) { p2 = p2 + " Seconds"; }
             if (p2.ToLower().StartsWith("true")) { p2 = "Enabled"; }
             if (p2.ToLower().StartsWith("false")) { p2 = "Disabled"; }
             if (p1.ToLower() == "time") { p2 = g.sToDt(p2).ToString("yyyy-MM-dd HH:mm:ss"); }
@@ -413,9 +412,8 @@ namespace BrinoBex
                 }
             }
             // The tables get their address columns before they are bound, so every grid shows
-            // them. The first data column belongs to the first selected address. One more column
-            // is added for each further checked address, so column iip+1 always matches the
-            // iip-th station that answered.
+            // them. The first data column belongs to the first selected address, and one more
+            // column is added for each further checked address.
             dgPSS.DataSource = dtSS;
             dgPSS.Columns[0].HeaderText = "";
             dgPSS.Columns[1].HeaderText = ips.ipsSelected[0];
@@ -481,9 +479,8 @@ namespace BrinoBex
             //parse comma fields to data rows
             try
             {
-                // Stations that answer are numbered in order. If a station is offline, the later
-                // stations shift left into its column, so the header address may not match the
-                // data under it.
+                // Each station that answers fills the column of its own address, so an offline
+                // station leaves its column empty.
                 foreach (string s1 in ipsOnline)
                 {
                     string s = s1;
@@ -552,7 +549,7 @@ namespace BrinoBex
                                 dtSS.AddprefRow(gfi, "");
                                 iRow = dgPSS.RowCount - 1;
                             }
-                            dgPSS.Rows[iRow].Cells[iip + 1].Value = gfv;
+                            dgPSS.Rows[iRow].Cells[ips.ipsSelected.IndexOf(s) + 1].Value = gfv;
                         }
                         catch { }
                     }
@@ -599,7 +596,7 @@ namespace BrinoBex
                                 dtSI.AddprefRow(gfi, "");
                                 iRow = dgPSI.RowCount - 1;
                             }
-                            dgPSI.Rows[iRow].Cells[iip + 1].Value = gfv;
+                            dgPSI.Rows[iRow].Cells[ips.ipsSelected.IndexOf(s) + 1].Value = gfv;
                         }
                         catch { }
                     }
@@ -650,7 +647,7 @@ namespace BrinoBex
                 return;
             }
             // The grid is unbound while the results table is built, and then bound to a new
-            // Address/Status table, which replaces the status view.
+            // Address/Status table, which replaces the status view; a cancel shows what was done.
             dgPSS.DataSource = null;
             DataSet1.prefDataTable dtFN = new DataSet1.prefDataTable();
             cancelShow(lPSStatus, btnPSCancel);
@@ -659,7 +656,7 @@ namespace BrinoBex
                 Boolean b = false;
                 ipSelect(s);
                 stat(lPSStatus, "Disabling " + s);
-                if (cancelClick(lPSStatus, btnPSCancel, "Disable Canceled")) { return; }
+                if (cancelClick(lPSStatus, btnPSCancel, "Disable Canceled")) { break; }
                 //send disable msg
                 if (!sockSR(DradaRa.ccDataTypes.ipCMD.disableMessage, dEnDis._message == "" ? "." : dEnDis._message, s, portPro)) { b = true; }
                 if (!b)
@@ -701,7 +698,7 @@ namespace BrinoBex
                 Boolean b = false;
                 ipSelect(s);
                 stat(lPSStatus, "Enabling " + s);
-                if (cancelClick(lPSStatus, btnPSCancel, "Enabled Canceled")) { return; }
+                if (cancelClick(lPSStatus, btnPSCancel, "Enabled Canceled")) { break; }
                 // b is always false here, so the enable command is always sent.
                 if (!b)
                 {

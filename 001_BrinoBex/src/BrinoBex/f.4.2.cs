@@ -34,7 +34,7 @@ namespace BrinoBex
         bool v5Select(string pIP, string pID)
         {
             // redundant, but jic...
-            if (sockV5 != null) { try { sockV5.Disconnect(false); } catch { } }
+            if (sockV5 != null) { try { sockV5.Disconnect(false); } catch { } sockV5.Close(); }
 
             try
             {
@@ -55,7 +55,7 @@ namespace BrinoBex
                     }
                 }
 
-                if (!sockV5.Connected) return false;
+                if (!sockV5.Connected) { sockV5.Close(); socketEventArg.Dispose(); return false; }
                 
                 // Every later read and write goes to the scanner ID chosen here.
                 if (!v5SR(g.esc + "S" + pID)) return false; // Select device - this sets the scanner ID for writes and reads

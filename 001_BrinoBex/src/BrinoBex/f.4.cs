@@ -53,11 +53,11 @@ namespace BrinoBex
 			psx.hrDisable = "";
 			psx.hrEnable = "";
 			// Disable and enable hours are written as comma-joined lists in grid row order, one
-			// per row. A null cell throws here.
+			// per row. A null cell is written as empty text.
 			foreach (DataGridViewRow r in dgPHours.Rows)
 			{
-				psx.hrDisable += r.Cells[1].Value.ToString() + ",";
-				psx.hrEnable += r.Cells[2].Value.ToString() + ",";
+				psx.hrDisable += r.Cells[1].Value + ",";
+				psx.hrEnable += r.Cells[2].Value + ",";
 			}
 			psx.hrDisable = psx.hrDisable.TrimEnd(',');
 			psx.hrEnable = psx.hrEnable.TrimEnd(',');
@@ -376,31 +376,30 @@ namespace BrinoBex
 						// station sees the same command word on every packet.
 						if (packetC == 1)
 						{
-							// A failed send on any station stops the whole loop with return.
-							// Stations later in the selection are not processed, and the cancel
-							// panel is not closed.
-							if (!sockSR(ccDataTypes.ipCMD.useradd, sendS, s, portPro)) { ipTO(dtPULog, s); return; }
+							// A failed send on a station ends its upload, and the next station goes on.
+							if (!sockSR(ccDataTypes.ipCMD.useradd, sendS, s, portPro)) { ipTO(dtPULog, s); break; }
 						}
 						else
 						{
-							if (!sockSRReuse(("useradd" + "|" + sendS), s, portPro)) { ipTO(dtPULog, s); return; }
+							if (!sockSRReuse(("useradd" + "|" + sendS), s, portPro)) { ipTO(dtPULog, s); break; }
 						}
 
 						pE = new TimeSpan(DateTime.Now.Ticks - sStart.Ticks);
 						stat(lPUStatus, "Packet " + packetC.ToString() + ", Uploading ID " + (r + 1).ToString() + " to " + (r + packetSize).ToString() + " of " +
 						dtPUU.Rows.Count.ToString() + "   to   " + s + ",  Elapsed Time:" + pE.TotalSeconds.ToString("0.0") + " Seconds");
 					}
+					if (r < idt) continue;
 					// The trailing userend message reports the count and the elapsed time of the
 					// last packet. Its result is not checked, so a failure here still logs the
 					// upload as complete.
 					sockSRReuse("userend|" + idt.ToString() + " IDs Uploaded in " + pE.TotalSeconds.ToString("0.0") + "sec." + g.eot, s, portPro);
 					pE = new TimeSpan(DateTime.Now.Ticks - sStart.Ticks);
 					dtPULog.AddprefRow(s, "Upload Complete in " + pE.TotalSeconds.ToString("0.0") + " sec");
-					cancelStop(lPUStatus, btnPUCancel, "");
 					TimeSpan ppE = new TimeSpan(DateTime.Now.Ticks - pStart.Ticks);
 					lPUUUStat.Text = "Elapsed Time = " + ppE.TotalSeconds.ToString("0.00") + " seconds";
 					lPUUUStat.Visible = true;
 				}
+				cancelStop(lPUStatus, btnPUCancel, "");
 			}
 		}
 
@@ -445,8 +444,7 @@ namespace BrinoBex
 			{
 				ipSelect(s);
 				stat(lPUStatus, "Getting ID Count " + s);
-				// This cancel check reads btnPSCancel, while the panel shown uses btnPUCancel.
-				if (cancelClick(lPUStatus, btnPSCancel, "ID Count Canceled")) return;
+				if (cancelClick(lPUStatus, btnPUCancel, "ID Count Canceled")) return;
 				if (!sockSR(ccDataTypes.ipCMD.usercount, s, portPro)) ipTO(dtPULog, s);
 				else dtPULog.AddprefRow(s, "ID Count: " + rcvS);
 			}
@@ -479,7 +477,7 @@ namespace BrinoBex
 			{
 				stat(lPUStatus, "Downloading ID " + r.ToString() + " of " + idc.ToString() + ", Elapsed Time:" + new TimeSpan(DateTime.Now.Ticks - pStart.Ticks).TotalSeconds.ToString("0.0") + " Sec.");
 
-				if (cancelClick(lPUStatus, btnPSCancel, "ID Download Canceled")) return;
+				if (cancelClick(lPUStatus, btnPUCancel, "ID Download Canceled")) return;
 				if (!sockSR(ccDataTypes.ipCMD.usersget, r.ToString(), s, portPro)) { timeout(s); return; }
 				string[] rs = rcvS.Split('|');
 				// Pieces of 10 characters or fewer are skipped. This drops empty fragments left by

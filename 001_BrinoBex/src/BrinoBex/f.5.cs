@@ -92,6 +92,7 @@ namespace BrinoBex
             {
                 case "b": sType = "BarCode"; break;
                 case "c": sType = "Com"; break;
+                case "h": sType = "HID"; break;
                 case "n": sType = "Network"; break;
                 case "s": sType = "System"; break;
                 case "v": sType = "V5"; break;
@@ -101,7 +102,7 @@ namespace BrinoBex
             if (!sockSR(ccDataTypes.ipCMD.logGet, pDateString + "|" + pType, pIP, portPro))
             {
                 stat(lPLStatus, "Timeout on " + pIP);
-                ipSelectClear();
+                cancelEnd(btnPLCancel);
                 return;
             }
 
@@ -124,7 +125,7 @@ namespace BrinoBex
                     {
                         lPLStatus.Text = "Timeout";
                         stat(lPLStatus, "Timeout on " + pIP);
-                        ipSelectClear();
+                        cancelEnd(btnPLCancel);
                         return;
                     }
                     productSpecific.Add(rcvS);

@@ -504,10 +504,10 @@ namespace BrinoBex
             string vSN = "";
             while (rcvV5 != "E")
             {
-                if (cancelClick(lVPStatus, btnVSCancel, "Get Transactions Canceled"))
+                if (cancelClick(lVTStatus, btnVTCancel, "Get Transactions Canceled"))
                 {
                     v5SockClose();
-                    cancelEnd(lVPStatus, btnVUCancel);
+                    cancelEnd(lVTStatus, btnVTCancel);
                     return;
                 }
                 cnt++;
@@ -552,7 +552,7 @@ namespace BrinoBex
 
                         break;
                 }
-                if (!v5SR("A" + g.cr)) { cancelEnd(lVPStatus, btnVUCancel); timeout(ip); return; }
+                if (!v5SR("A" + g.cr)) { cancelEnd(lVTStatus, btnVTCancel); timeout(ip); return; }
             }
             #endregion
             if (cbxVDelTXs.Checked) v5SR("R" + g.cr);      // Delete Transactions on SmartLog
@@ -610,7 +610,7 @@ namespace BrinoBex
                 if (!v5Select(ip, lVTStatus)) { ipTO(vDT, ip); continue; }
                 // The delete command uses v5SRNoAck, and the success row is added only if it
                 // returns true.
-                if (!v5SRNoAck("R" + g.cr)) { ipTO(vDT, ip); continue; }
+                if (!v5SRNoAck("R" + g.cr)) { ipTO(vDT, ip); }
                 else vDT.AddprefRow(ip, "Transactions Cleared");
                 dgVTFormatStatus(ref vDT);
                 v5SockClose();
@@ -751,6 +751,7 @@ namespace BrinoBex
             p.Start();
             string r = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
+            p.Dispose();
             dlgMac dM = new dlgMac(ref g, r, lIP.Text);
             dM.ShowDialog();
         }

@@ -46,8 +46,8 @@ namespace BrinoBex
             }
 
             // Sorting is switched off for the clicked column while it is edited, so e.RowIndex
-            // keeps pointing at the same row. It is switched back on at the end of the method,
-            // which is reached only when no dialog was canceled.
+            // keeps pointing at the same row. It is switched back on at the end of the method, or
+            // when an edit dialog is canceled.
             dgPUU.Columns[e.ColumnIndex].SortMode = DataGridViewColumnSortMode.NotSortable;
 
 
@@ -66,6 +66,7 @@ namespace BrinoBex
 
                 if (d.ShowDialog() != DialogResult.OK)
                 {
+                    dgPUU.Columns[e.ColumnIndex].SortMode = DataGridViewColumnSortMode.Automatic;
                     return;
                 }
 
@@ -89,6 +90,7 @@ namespace BrinoBex
 
                 if (d.ShowDialog() != DialogResult.OK)
                 {
+                    dgPUU.Columns[e.ColumnIndex].SortMode = DataGridViewColumnSortMode.Automatic;
                     return;
                 }
 
@@ -145,6 +147,7 @@ namespace BrinoBex
 
                 if (d.ShowDialog() != DialogResult.OK)
                 {
+                    dgPUU.Columns[e.ColumnIndex].SortMode = DataGridViewColumnSortMode.Automatic;
                     return;
                 }
 
@@ -352,6 +355,7 @@ namespace BrinoBex
             // follow the list request sent above.
             for (int i = 0; i < iCount; i++)
             {
+                if (cancelClick(lPTStatus, btnPTCancel, "Transaction Download Canceled")) return;
                 if (!sockSR(ipCMD.txget, i.ToString(), ssIP, portPro))
                 {
                     timeout(ssIP);
@@ -561,7 +565,7 @@ namespace BrinoBex
         {
             cancelReset();
 
-            if (dtPT.Rows.Count < 1)
+            if (dgPTD.RowCount < 1)
             {
                 return;
             }

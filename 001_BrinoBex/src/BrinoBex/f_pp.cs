@@ -205,7 +205,7 @@ namespace BrinoBex
                     dgPSLog.Refresh();
                     DataGridViewRow dv = dgPSLog.Rows[dgPSLog.RowCount - 1];
 
-                    if (!sockSR(DradaRa.ccDataTypes.ipCMD.fileDelete, path + "|" + f1, ip, portPro))
+                    if (!sockSR(DradaRa.ccDataTypes.ipCMD.fileDelete, path + "|" + f2, ip, portPro))
                     {
                         System.Windows.Forms.MessageBox.Show("Client did not respond to File Delete", "Error");
                         // Any unit that does not answer stops the whole update, including the
@@ -699,7 +699,7 @@ namespace BrinoBex
                 ipSelect(ip);
                 // The clock is set before the preferences. A timeout here is logged, but the
                 // preference send is still tried for the same unit.
-                stat(lPSStatus, "Setting Time on " + ip);
+                stat(lPPStatus, "Setting Time on " + ip);
                 int cmd = (int)DradaRa.ccDataTypes.ipCMD.timeset;
                 DateTime dtu = DateTime.Now;
                 dtu = dtu.AddHours(Convert.ToDouble(nudPPTimeBias.Value));

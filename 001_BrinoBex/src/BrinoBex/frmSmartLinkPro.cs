@@ -348,7 +348,7 @@ namespace BrinoBex
 
         private void factoryLoad(string pFname)
         {
-            cf = new cFactory(ref g, ref psx, "");
+            cf = new cFactory(ref g, ref psx, pFname);
             // Before default.cf is first saved, the last test and this PC's zone are preselected.
             cbFDefaultTest.SelectedIndex = cf.fromFile ? cf.testB : cbFDefaultTest.Items.Count - 1;
             // The op-mode text must match the capSplit form used when the list was filled.
@@ -398,7 +398,7 @@ namespace BrinoBex
             // Checked, so the state is set here explicitly.
             if (cbxFDebug.Checked) 
             { cbxFDebug.Checked = false; return; }
-            if (MessageBox.Show("Do you want to enable Debug Mode?", "Confirm Debug Mode Enable") != DialogResult.OK) { return; }
+            if (MessageBox.Show("Do you want to enable Debug Mode?", "Confirm Debug Mode Enable", MessageBoxButtons.OKCancel) != DialogResult.OK) { return; }
             cbxFDebug.Checked = true;
         }
 

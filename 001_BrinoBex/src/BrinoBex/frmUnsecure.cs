@@ -479,6 +479,7 @@ namespace BrinoBex
 			catch (Exception ex)
 			{
 				string vMsg = g.errLine(ex);
+				MessageBox.Show(vMsg, "Error");
 			}
 		}
 
