@@ -738,8 +738,8 @@ namespace BrinoBex
             {
                 ipSelect(s);
                 stat(lPSStatus, "Shutting Down " + s);
-                // Canceling returns early without calling cancelEnd, and the grid stays unbound.
-                if (cancelClick(lPSStatus, btnPSCancel, "Shutdown Canceled")) { return; }
+                // Canceling leaves the loop, and the grid shows the units done so far.
+                if (cancelClick(lPSStatus, btnPSCancel, "Shutdown Canceled")) { break; }
                 // If a file named "close" is in the app folder, the station's application is
                 // closed instead of shutting down the whole station.
                 if (File.Exists(g.appPath + "close"))

@@ -249,10 +249,10 @@ namespace BrinoBex
             if (!v5SR("P" + g.cr)) { timeout(ip); return; }
             while (rcvV5 != "E")
             {
-                if (cancelClick(lVPStatus, btnVSCancel, "Get IDs Canceled"))
+                if (cancelClick(lVUStatus, btnVUCancel, "Get IDs Canceled"))
                 {
                     v5SockClose();
-                    cancelEnd(lVPStatus, btnVUCancel);
+                    cancelEnd(lVUStatus, btnVUCancel);
                     return;
                 }
                 // Replies of four characters or fewer are not treated as ID records and are
@@ -270,7 +270,7 @@ namespace BrinoBex
                     addUserV5(vU, dtVUD);
                     dgVUD.Refresh();
                 }
-                if (!v5SR("A" + g.cr)) { cancelEnd(lVPStatus, btnVUCancel); timeout(ip); return; }
+                if (!v5SR("A" + g.cr)) { cancelEnd(lVUStatus, btnVUCancel); timeout(ip); return; }
             }
             v5SockClose();
             cancelEnd(lVUStatus, btnVUCancel);
@@ -314,7 +314,7 @@ namespace BrinoBex
                 vTO = false;
                 ipSelect(ip);
                 stat(lVSStatus, "Uploading IDs " + ip);
-                if (cancelClick(lVPStatus, btnVSCancel, "ID Upload Canceled"))
+                if (cancelClick(lVUStatus, btnVUCancel, "ID Upload Canceled"))
                 {
                     v5SockClose();
                     return;
@@ -364,7 +364,7 @@ namespace BrinoBex
                         // follow the progress in the grid.
                         dgVUU.Rows[vRow].Selected = true;
                         dgVUU.FirstDisplayedCell = dgVUU.Rows[vRow].Cells["uid2"];  // Forces scroll
-                        if (cancelClick(lVPStatus, btnVSCancel, "ID Upload Canceled"))
+                        if (cancelClick(lVUStatus, btnVUCancel, "ID Upload Canceled"))
                         {
                             v5SockClose();
                             return;
@@ -417,7 +417,7 @@ namespace BrinoBex
             {
                 ipSelect(ip);
                 stat(lVSStatus, "Clearing IDs " + ip);
-                if (cancelClick(lVPStatus, btnVUCancel, "Clearing IDs Canceled"))
+                if (cancelClick(lVUStatus, btnVUCancel, "Clearing IDs Canceled"))
                 {
                     v5SockClose();
                     return;

@@ -45,8 +45,8 @@ namespace BrinoBex
                 stat(lPSStatus, "Restarting " + ip);
 
                 // Cancel is checked before each unit, so units already restarted stay restarted
-                // and the result grid is not filled on cancel.
-                if (cancelClick(lPSStatus, btnPSCancel, "Restart Canceled")) { return; }
+                // and the result grid shows them.
+                if (cancelClick(lPSStatus, btnPSCancel, "Restart Canceled")) { break; }
                 if (!sockSR(DradaRa.ccDataTypes.ipCMD.restart, ip, portPro))
                 {
                     // A unit that does not reply is logged and skipped; the loop carries on with
@@ -87,7 +87,7 @@ namespace BrinoBex
 
                 stat(lPSStatus, "Setting Time on " + ip);
 
-                if (cancelClick(lPSStatus, btnPSCancel, "Set Time Canceled")) { return; }
+                if (cancelClick(lPSStatus, btnPSCancel, "Set Time Canceled")) { break; }
 
                 int cmd = (int)DradaRa.ccDataTypes.ipCMD.timeset;
                 // The time is taken separately for each unit, so that later units in a long list
