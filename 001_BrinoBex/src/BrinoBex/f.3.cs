@@ -484,6 +484,7 @@ namespace BrinoBex
                 foreach (string s1 in ipsOnline)
                 {
                     string s = s1;
+                    int col = ips.ipsSelected.IndexOf(s) + 1;
                     iip++;
                     gfi = "";
                     gfv = "";
@@ -549,7 +550,7 @@ namespace BrinoBex
                                 dtSS.AddprefRow(gfi, "");
                                 iRow = dgPSS.RowCount - 1;
                             }
-                            dgPSS.Rows[iRow].Cells[ips.ipsSelected.IndexOf(s) + 1].Value = gfv;
+                            dgPSS.Rows[iRow].Cells[col].Value = gfv;
                         }
                         catch { }
                     }
@@ -569,6 +570,7 @@ namespace BrinoBex
                 foreach (string s1 in ipsOnline)
                 {
                     string s = s1;
+                    int col = ips.ipsSelected.IndexOf(s) + 1;
                     iip++;
                     gfi = "";
                     gfv = "";
@@ -596,7 +598,7 @@ namespace BrinoBex
                                 dtSI.AddprefRow(gfi, "");
                                 iRow = dgPSI.RowCount - 1;
                             }
-                            dgPSI.Rows[iRow].Cells[ips.ipsSelected.IndexOf(s) + 1].Value = gfv;
+                            dgPSI.Rows[iRow].Cells[col].Value = gfv;
                         }
                         catch { }
                     }
