@@ -1,1218 +1,1123 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Net.NetworkInformation;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using System.Security.AccessControl;
+
 namespace BrinoBex
 {
-    public partial class f : System.Windows.Forms.Form
+    public partial class f : Form
     {
-        private void InitializeComponentPart2()
+        /// <summary>
+        /// Creates all controls and suspends layout first, so the InitializeComponent methods called
+        /// at its end can configure them.
+        /// </summary>
+        private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(f));
-            this.tabsPP.Location = new System.Drawing.Point(0, 0);
-            this.tabsPP.Margin = new System.Windows.Forms.Padding(0);
-            this.tabsPP.Multiline = true;
-            this.tabsPP.Name = "tabsPP";
-            this.tabsPP.Padding = new System.Drawing.Point(0, 0);
-            this.tabsPP.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.tabsPP.SelectedIndex = 0;
-            this.tabsPP.Size = new System.Drawing.Size(870, 713);
-            this.tabsPP.TabIndex = 60;
-
-            // 
-            // tpPPEsdTest
-            // 
-            this.tpPPEsdTest.BackColor = System.Drawing.Color.White;
-            this.tpPPEsdTest.Controls.Add(this.cbxPPAnalogShow);
-            this.tpPPEsdTest.Controls.Add(this.cbxPPESDOverride);
-            this.tpPPEsdTest.Controls.Add(this.cbxPPFootPlate);
-            this.tpPPEsdTest.Controls.Add(this.label19);
-            this.tpPPEsdTest.Controls.Add(this.lPrefESDTestLimits);
-            this.tpPPEsdTest.Controls.Add(this.cbxPPATM);
-            this.tpPPEsdTest.Controls.Add(this.cbLFH);
-            this.tpPPEsdTest.Controls.Add(this.lPPL20);
-            this.tpPPEsdTest.Controls.Add(this.label59);
-            this.tpPPEsdTest.Controls.Add(this.label66);
-            this.tpPPEsdTest.Controls.Add(this.label68);
-            this.tpPPEsdTest.Controls.Add(this.label17);
-            this.tpPPEsdTest.Controls.Add(this.cbPPUnknownIDTest);
-            this.tpPPEsdTest.Controls.Add(this.lPPL26);
-            this.tpPPEsdTest.Controls.Add(this.cbPPNoLoginTest);
-            this.tpPPEsdTest.Controls.Add(this.cbLFL);
-            this.tpPPEsdTest.Controls.Add(this.label16);
-            this.tpPPEsdTest.Controls.Add(this.cbLWL);
-            this.tpPPEsdTest.Controls.Add(this.cbLWH);
-            this.tpPPEsdTest.Controls.Add(this.lPPL18);
-            this.tpPPEsdTest.Controls.Add(this.lPPL19);
-            this.tpPPEsdTest.Location = new System.Drawing.Point(4, 32);
-            this.tpPPEsdTest.Margin = new System.Windows.Forms.Padding(0);
-            this.tpPPEsdTest.Name = "tpPPEsdTest";
-            this.tpPPEsdTest.Size = new System.Drawing.Size(862, 677);
-            this.tpPPEsdTest.TabIndex = 0;
-            this.tpPPEsdTest.Text = "ESD Test";
-            // 
-            // cbxPPAnalogShow
-            // 
-            this.cbxPPAnalogShow.AutoSize = true;
-            this.cbxPPAnalogShow.BackColor = System.Drawing.Color.White;
-            this.cbxPPAnalogShow.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbxPPAnalogShow.ForeColor = System.Drawing.Color.Black;
-            this.cbxPPAnalogShow.Location = new System.Drawing.Point(36, 38);
-            this.cbxPPAnalogShow.Name = "cbxPPAnalogShow";
-            this.cbxPPAnalogShow.Size = new System.Drawing.Size(354, 29);
-            this.cbxPPAnalogShow.TabIndex = 34;
-            this.cbxPPAnalogShow.Text = "Show Analog Values after ESD Test";
-            this.cbxPPAnalogShow.UseVisualStyleBackColor = false;
-            // 
-            // cbxPPESDOverride
-            // 
-            this.cbxPPESDOverride.AutoSize = true;
-            this.cbxPPESDOverride.BackColor = System.Drawing.Color.White;
-            this.cbxPPESDOverride.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbxPPESDOverride.ForeColor = System.Drawing.Color.Black;
-            this.cbxPPESDOverride.Location = new System.Drawing.Point(32, 239);
-            this.cbxPPESDOverride.Name = "cbxPPESDOverride";
-            this.cbxPPESDOverride.Size = new System.Drawing.Size(280, 29);
-            this.cbxPPESDOverride.TabIndex = 34;
-            this.cbxPPESDOverride.Text = "ESD Test Override Enabled\r\n";
-            this.cbxPPESDOverride.UseVisualStyleBackColor = false;
-            // 
-            // cbxPPFootPlate
-            // 
-            this.cbxPPFootPlate.AutoSize = true;
-            this.cbxPPFootPlate.BackColor = System.Drawing.Color.White;
-            this.cbxPPFootPlate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbxPPFootPlate.ForeColor = System.Drawing.Color.Black;
-            this.cbxPPFootPlate.Location = new System.Drawing.Point(36, 320);
-            this.cbxPPFootPlate.Name = "cbxPPFootPlate";
-            this.cbxPPFootPlate.Size = new System.Drawing.Size(203, 29);
-            this.cbxPPFootPlate.TabIndex = 34;
-            this.cbxPPFootPlate.Text = "Foot Plate Enabled\r\n";
-            this.cbxPPFootPlate.UseVisualStyleBackColor = false;
-            // 
-            // label19
-            // 
-            this.label19.BackColor = System.Drawing.Color.Lavender;
-            this.label19.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label19.ForeColor = System.Drawing.Color.Black;
-            this.label19.Location = new System.Drawing.Point(15, 284);
-            this.label19.Name = "label19";
-            this.label19.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label19.Size = new System.Drawing.Size(268, 22);
-            this.label19.TabIndex = 60;
-            this.label19.Text = "Foot Plate";
-            this.label19.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // lPrefESDTestLimits
-            // 
-            this.lPrefESDTestLimits.BackColor = System.Drawing.Color.Lavender;
-            this.lPrefESDTestLimits.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lPrefESDTestLimits.ForeColor = System.Drawing.Color.Black;
-            this.lPrefESDTestLimits.Location = new System.Drawing.Point(15, 79);
-            this.lPrefESDTestLimits.Name = "lPrefESDTestLimits";
-            this.lPrefESDTestLimits.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.lPrefESDTestLimits.Size = new System.Drawing.Size(268, 22);
-            this.lPrefESDTestLimits.TabIndex = 60;
-            this.lPrefESDTestLimits.Text = "ESD Test Limits";
-            this.lPrefESDTestLimits.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // cbxPPATM
-            // 
-            this.cbxPPATM.BackColor = System.Drawing.Color.White;
-            this.cbxPPATM.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbxPPATM.Location = new System.Drawing.Point(319, 107);
-            this.cbxPPATM.Name = "cbxPPATM";
-            this.cbxPPATM.Size = new System.Drawing.Size(252, 42);
-            this.cbxPPATM.TabIndex = 35;
-            this.cbxPPATM.Text = "ESD PASS activates door relay with no login";
-            this.cbxPPATM.UseVisualStyleBackColor = false;
-            // 
-            // cbLFH
-            // 
-            this.cbLFH.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbLFH.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbLFH.FormattingEnabled = true;
-            this.cbLFH.Location = new System.Drawing.Point(71, 162);
-            this.cbLFH.Margin = new System.Windows.Forms.Padding(4);
-            this.cbLFH.Name = "cbLFH";
-            this.cbLFH.Size = new System.Drawing.Size(71, 33);
-            this.cbLFH.TabIndex = 25;
-            // 
-            // lPPL20
-            // 
-            this.lPPL20.AutoSize = true;
-            this.lPPL20.BackColor = System.Drawing.Color.White;
-            this.lPPL20.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lPPL20.ForeColor = System.Drawing.Color.Black;
-            this.lPPL20.Location = new System.Drawing.Point(29, 133);
-            this.lPPL20.Margin = new System.Windows.Forms.Padding(0);
-            this.lPPL20.Name = "lPPL20";
-            this.lPPL20.Size = new System.Drawing.Size(57, 25);
-            this.lPPL20.TabIndex = 26;
-            this.lPPL20.Text = "Wrist";
-            this.lPPL20.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // label59
-            // 
-            this.label59.BackColor = System.Drawing.Color.Lavender;
-            this.label59.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label59.ForeColor = System.Drawing.Color.Black;
-            this.label59.Location = new System.Drawing.Point(303, 162);
-            this.label59.Name = "label59";
-            this.label59.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label59.Size = new System.Drawing.Size(268, 22);
-            this.label59.TabIndex = 60;
-            this.label59.Text = "Unknown ID Default Test";
-            this.label59.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label66
-            // 
-            this.label66.BackColor = System.Drawing.Color.Lavender;
-            this.label66.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label66.ForeColor = System.Drawing.Color.Black;
-            this.label66.Location = new System.Drawing.Point(15, 10);
-            this.label66.Name = "label66";
-            this.label66.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label66.Size = new System.Drawing.Size(268, 22);
-            this.label66.TabIndex = 60;
-            this.label66.Text = "Analog Values";
-            this.label66.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label68
-            // 
-            this.label68.BackColor = System.Drawing.Color.Lavender;
-            this.label68.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label68.ForeColor = System.Drawing.Color.Black;
-            this.label68.Location = new System.Drawing.Point(15, 212);
-            this.label68.Name = "label68";
-            this.label68.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label68.Size = new System.Drawing.Size(268, 22);
-            this.label68.TabIndex = 60;
-            this.label68.Text = "ESD Test Override";
-            this.label68.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label17
-            // 
-            this.label17.BackColor = System.Drawing.Color.Lavender;
-            this.label17.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label17.ForeColor = System.Drawing.Color.Black;
-            this.label17.Location = new System.Drawing.Point(303, 10);
-            this.label17.Name = "label17";
-            this.label17.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label17.Size = new System.Drawing.Size(268, 22);
-            this.label17.TabIndex = 60;
-            this.label17.Text = "No Login Default Test";
-            this.label17.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // cbPPUnknownIDTest
-            // 
-            this.cbPPUnknownIDTest.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbPPUnknownIDTest.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbPPUnknownIDTest.FormattingEnabled = true;
-            this.cbPPUnknownIDTest.Location = new System.Drawing.Point(306, 189);
-            this.cbPPUnknownIDTest.Margin = new System.Windows.Forms.Padding(4);
-            this.cbPPUnknownIDTest.Name = "cbPPUnknownIDTest";
-            this.cbPPUnknownIDTest.Size = new System.Drawing.Size(265, 33);
-            this.cbPPUnknownIDTest.TabIndex = 21;
-            // 
-            // lPPL26
-            // 
-            this.lPPL26.AutoSize = true;
-            this.lPPL26.BackColor = System.Drawing.Color.White;
-            this.lPPL26.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lPPL26.ForeColor = System.Drawing.Color.Black;
-            this.lPPL26.Location = new System.Drawing.Point(29, 165);
-            this.lPPL26.Margin = new System.Windows.Forms.Padding(0);
-            this.lPPL26.Name = "lPPL26";
-            this.lPPL26.Size = new System.Drawing.Size(51, 25);
-            this.lPPL26.TabIndex = 26;
-            this.lPPL26.Text = "Foot";
-            this.lPPL26.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // cbPPNoLoginTest
-            // 
-            this.cbPPNoLoginTest.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbPPNoLoginTest.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbPPNoLoginTest.FormattingEnabled = true;
-            this.cbPPNoLoginTest.Location = new System.Drawing.Point(306, 37);
-            this.cbPPNoLoginTest.Margin = new System.Windows.Forms.Padding(4);
-            this.cbPPNoLoginTest.Name = "cbPPNoLoginTest";
-            this.cbPPNoLoginTest.Size = new System.Drawing.Size(265, 33);
-            this.cbPPNoLoginTest.TabIndex = 21;
-            // 
-            // cbLFL
-            // 
-            this.cbLFL.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbLFL.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbLFL.FormattingEnabled = true;
-            this.cbLFL.Location = new System.Drawing.Point(150, 162);
-            this.cbLFL.Margin = new System.Windows.Forms.Padding(4);
-            this.cbLFL.Name = "cbLFL";
-            this.cbLFL.Size = new System.Drawing.Size(71, 33);
-            this.cbLFL.TabIndex = 22;
-            // 
-            // label16
-            // 
-            this.label16.BackColor = System.Drawing.Color.Lavender;
-            this.label16.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label16.ForeColor = System.Drawing.Color.Black;
-            this.label16.Location = new System.Drawing.Point(303, 76);
-            this.label16.Name = "label16";
-            this.label16.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label16.Size = new System.Drawing.Size(268, 22);
-            this.label16.TabIndex = 60;
-            this.label16.Text = "No Login Relay Activate";
-            this.label16.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // cbLWL
-            // 
-            this.cbLWL.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbLWL.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbLWL.FormattingEnabled = true;
-            this.cbLWL.Location = new System.Drawing.Point(150, 130);
-            this.cbLWL.Margin = new System.Windows.Forms.Padding(4);
-            this.cbLWL.Name = "cbLWL";
-            this.cbLWL.Size = new System.Drawing.Size(71, 33);
-            this.cbLWL.TabIndex = 23;
-            // 
-            // cbLWH
-            // 
-            this.cbLWH.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbLWH.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbLWH.FormattingEnabled = true;
-            this.cbLWH.Location = new System.Drawing.Point(71, 130);
-            this.cbLWH.Margin = new System.Windows.Forms.Padding(4);
-            this.cbLWH.Name = "cbLWH";
-            this.cbLWH.Size = new System.Drawing.Size(71, 33);
-            this.cbLWH.TabIndex = 24;
-            // 
-            // lPPL18
-            // 
-            this.lPPL18.AutoSize = true;
-            this.lPPL18.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lPPL18.Location = new System.Drawing.Point(169, 107);
-            this.lPPL18.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.lPPL18.Name = "lPPL18";
-            this.lPPL18.Size = new System.Drawing.Size(48, 25);
-            this.lPPL18.TabIndex = 20;
-            this.lPPL18.Text = "Low";
-            // 
-            // lPPL19
-            // 
-            this.lPPL19.AutoSize = true;
-            this.lPPL19.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lPPL19.Location = new System.Drawing.Point(88, 107);
-            this.lPPL19.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.lPPL19.Name = "lPPL19";
-            this.lPPL19.Size = new System.Drawing.Size(52, 25);
-            this.lPPL19.TabIndex = 17;
-            this.lPPL19.Text = "High";
-
-            // 
-            // tpPPIDBadge
-            // 
-            this.tpPPIDBadge.BackColor = System.Drawing.Color.White;
-            this.tpPPIDBadge.Controls.Add(this.cbxPPpnlUnknown);
-            this.tpPPIDBadge.Controls.Add(this.tbPPAdminCode);
-            this.tpPPIDBadge.Controls.Add(this.label23);
-            this.tpPPIDBadge.Controls.Add(this.label24);
-            this.tpPPIDBadge.Controls.Add(this.label72);
-            this.tpPPIDBadge.Controls.Add(this.lPPL13);
-            this.tpPPIDBadge.Controls.Add(this.tbPPAdminBarcode);
-            this.tpPPIDBadge.Controls.Add(this.lPPScanImageType);
-            this.tpPPIDBadge.Controls.Add(this.btnPPImageScanUp);
-            this.tpPPIDBadge.Controls.Add(this.cbxPPLoginUserID);
-            this.tpPPIDBadge.Controls.Add(this.cbxPPUnknown);
-            this.tpPPIDBadge.Controls.Add(this.btnPPImageScanDown);
-            this.tpPPIDBadge.Controls.Add(this.cbxPPLoginTestID);
-            this.tpPPIDBadge.Controls.Add(this.label9);
-            this.tpPPIDBadge.Controls.Add(this.label13);
-            this.tpPPIDBadge.Controls.Add(this.label62);
-            this.tpPPIDBadge.Controls.Add(this.label34);
-            this.tpPPIDBadge.Controls.Add(this.label20);
-            this.tpPPIDBadge.Controls.Add(this.label8);
-            this.tpPPIDBadge.Controls.Add(this.label38);
-            this.tpPPIDBadge.Controls.Add(this.lPPL25);
-            this.tpPPIDBadge.Controls.Add(this.cbxPPPINChecking);
-            this.tpPPIDBadge.Controls.Add(this.cbPPPinDays);
-            this.tpPPIDBadge.Controls.Add(this.cbxPPBarcode);
-            this.tpPPIDBadge.Controls.Add(this.cbxPPTouchDisable);
-            this.tpPPIDBadge.Controls.Add(this.cbPPPinRetry);
-            this.tpPPIDBadge.Controls.Add(this.cbxPPKeypad);
-            this.tpPPIDBadge.Controls.Add(this.lPPL8);
-            this.tpPPIDBadge.Controls.Add(this.cbxPPLeadZerosRemove);
-            this.tpPPIDBadge.Controls.Add(this.lPPL7);
-            this.tpPPIDBadge.Controls.Add(this.cbPPIDLength);
-            this.tpPPIDBadge.Controls.Add(this.cbPPIDStart);
-            this.tpPPIDBadge.Controls.Add(this.label21);
-            this.tpPPIDBadge.Controls.Add(this.pbPPImageScan);
-            this.tpPPIDBadge.Location = new System.Drawing.Point(4, 32);
-            this.tpPPIDBadge.Margin = new System.Windows.Forms.Padding(0);
-            this.tpPPIDBadge.Name = "tpPPIDBadge";
-            this.tpPPIDBadge.Size = new System.Drawing.Size(862, 677);
-            this.tpPPIDBadge.TabIndex = 1;
-            this.tpPPIDBadge.Text = "ID / Badge";
-            // 
-            // cbxPPpnlUnknown
-            // 
-            this.cbxPPpnlUnknown.Controls.Add(this.label84);
-            this.cbxPPpnlUnknown.Controls.Add(this.rbPPUnknownShowID);
-            this.cbxPPpnlUnknown.Controls.Add(this.rbPPUnknownShowNothing);
-            this.cbxPPpnlUnknown.Controls.Add(this.rbPPUnknownShowUnknown);
-            this.cbxPPpnlUnknown.Location = new System.Drawing.Point(13, 448);
-            this.cbxPPpnlUnknown.Name = "cbxPPpnlUnknown";
-            this.cbxPPpnlUnknown.Size = new System.Drawing.Size(276, 108);
-            this.cbxPPpnlUnknown.TabIndex = 72;
-            // 
-            // label84
-            // 
-            this.label84.BackColor = System.Drawing.Color.Lavender;
-            this.label84.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label84.Location = new System.Drawing.Point(0, 0);
-            this.label84.Name = "label84";
-            this.label84.Padding = new System.Windows.Forms.Padding(10, 3, 0, 0);
-            this.label84.Size = new System.Drawing.Size(276, 24);
-            this.label84.TabIndex = 72;
-            this.label84.Text = "When scanning or entering an unknown ID...";
-            // 
-            // rbPPUnknownShowID
-            // 
-            this.rbPPUnknownShowID.AutoSize = true;
-            this.rbPPUnknownShowID.Location = new System.Drawing.Point(20, 27);
-            this.rbPPUnknownShowID.Name = "rbPPUnknownShowID";
-            this.rbPPUnknownShowID.Size = new System.Drawing.Size(173, 29);
-            this.rbPPUnknownShowID.TabIndex = 71;
-            this.rbPPUnknownShowID.TabStop = true;
-            this.rbPPUnknownShowID.Text = "Show Badge ID";
-            this.rbPPUnknownShowID.UseVisualStyleBackColor = true;
-            // 
-            // rbPPUnknownShowNothing
-            // 
-            this.rbPPUnknownShowNothing.AutoSize = true;
-            this.rbPPUnknownShowNothing.Location = new System.Drawing.Point(20, 75);
-            this.rbPPUnknownShowNothing.Name = "rbPPUnknownShowNothing";
-            this.rbPPUnknownShowNothing.Size = new System.Drawing.Size(159, 29);
-            this.rbPPUnknownShowNothing.TabIndex = 71;
-            this.rbPPUnknownShowNothing.TabStop = true;
-            this.rbPPUnknownShowNothing.Text = "Show Nothing";
-            this.rbPPUnknownShowNothing.UseVisualStyleBackColor = true;
-            // 
-            // rbPPUnknownShowUnknown
-            // 
-            this.rbPPUnknownShowUnknown.AutoSize = true;
-            this.rbPPUnknownShowUnknown.Location = new System.Drawing.Point(20, 51);
-            this.rbPPUnknownShowUnknown.Name = "rbPPUnknownShowUnknown";
-            this.rbPPUnknownShowUnknown.Size = new System.Drawing.Size(198, 29);
-            this.rbPPUnknownShowUnknown.TabIndex = 71;
-            this.rbPPUnknownShowUnknown.TabStop = true;
-            this.rbPPUnknownShowUnknown.Text = "Show Unknown ID";
-            this.rbPPUnknownShowUnknown.UseVisualStyleBackColor = true;
-            // 
-            // tbPPAdminCode
-            // 
-            this.tbPPAdminCode.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.tbPPAdminCode.Font = new System.Drawing.Font("Consolas", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.tbPPAdminCode.Location = new System.Drawing.Point(199, 41);
-            this.tbPPAdminCode.Mask = "0000";
-            this.tbPPAdminCode.Name = "tbPPAdminCode";
-            this.tbPPAdminCode.PromptChar = '-';
-            this.tbPPAdminCode.Size = new System.Drawing.Size(50, 30);
-            this.tbPPAdminCode.TabIndex = 70;
-            this.tbPPAdminCode.TextMaskFormat = System.Windows.Forms.MaskFormat.ExcludePromptAndLiterals;
-            this.tbPPAdminCode.ValidatingType = typeof(int);
-            // 
-            // label23
-            // 
-            this.label23.BackColor = System.Drawing.Color.Lavender;
-            this.label23.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label23.ForeColor = System.Drawing.Color.Black;
-            this.label23.Location = new System.Drawing.Point(10, 10);
-            this.label23.Name = "label23";
-            this.label23.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label23.Size = new System.Drawing.Size(279, 22);
-            this.label23.TabIndex = 69;
-            this.label23.Text = "Admin Codes";
-            this.label23.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label24
-            // 
-            this.label24.AutoSize = true;
-            this.label24.BackColor = System.Drawing.Color.White;
-            this.label24.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label24.ForeColor = System.Drawing.Color.Black;
-            this.label24.Location = new System.Drawing.Point(20, 71);
-            this.label24.Name = "label24";
-            this.label24.Size = new System.Drawing.Size(334, 50);
-            this.label24.TabIndex = 65;
-            this.label24.Text = "To access Admin functions\r\nenter this code from the login keypad.";
-            this.label24.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label72
-            // 
-            this.label72.AutoSize = true;
-            this.label72.BackColor = System.Drawing.Color.White;
-            this.label72.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label72.ForeColor = System.Drawing.Color.Black;
-            this.label72.Location = new System.Drawing.Point(20, 115);
-            this.label72.Name = "label72";
-            this.label72.Size = new System.Drawing.Size(146, 25);
-            this.label72.TabIndex = 66;
-            this.label72.Text = "Admin Barcode";
-            this.label72.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // lPPL13
-            // 
-            this.lPPL13.AutoSize = true;
-            this.lPPL13.BackColor = System.Drawing.Color.White;
-            this.lPPL13.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lPPL13.ForeColor = System.Drawing.Color.Black;
-            this.lPPL13.Location = new System.Drawing.Point(20, 45);
-            this.lPPL13.Name = "lPPL13";
-            this.lPPL13.Size = new System.Drawing.Size(250, 25);
-            this.lPPL13.TabIndex = 67;
-            this.lPPL13.Text = "Keypad Code (1 to 4 digits)";
-            this.lPPL13.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // tbPPAdminBarcode
-            // 
-            this.tbPPAdminBarcode.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.tbPPAdminBarcode.Location = new System.Drawing.Point(128, 113);
-            this.tbPPAdminBarcode.Name = "tbPPAdminBarcode";
-            this.tbPPAdminBarcode.Size = new System.Drawing.Size(150, 30);
-            this.tbPPAdminBarcode.TabIndex = 68;
-            // 
-            // lPPScanImageType
-            // 
-            this.lPPScanImageType.BackColor = System.Drawing.Color.Lavender;
-            this.lPPScanImageType.Location = new System.Drawing.Point(380, 277);
-            this.lPPScanImageType.Name = "lPPScanImageType";
-            this.lPPScanImageType.Size = new System.Drawing.Size(166, 21);
-            this.lPPScanImageType.TabIndex = 62;
-            this.lPPScanImageType.Text = "Bar Code";
-            this.lPPScanImageType.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // btnPPImageScanUp
-            // 
-            this.btnPPImageScanUp.Location = new System.Drawing.Point(552, 212);
-            this.btnPPImageScanUp.Name = "btnPPImageScanUp";
-            this.btnPPImageScanUp.Size = new System.Drawing.Size(38, 23);
-            this.btnPPImageScanUp.TabIndex = 61;
-            this.btnPPImageScanUp.Text = ">";
-            this.btnPPImageScanUp.UseVisualStyleBackColor = true;
-            this.btnPPImageScanUp.Click += new System.EventHandler(this.btnPPImageScanUp_Click);
-            // 
-            // cbxPPLoginUserID
-            // 
-            this.cbxPPLoginUserID.AutoSize = true;
-            this.cbxPPLoginUserID.BackColor = System.Drawing.Color.White;
-            this.cbxPPLoginUserID.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbxPPLoginUserID.Location = new System.Drawing.Point(217, 409);
-            this.cbxPPLoginUserID.Name = "cbxPPLoginUserID";
-            this.cbxPPLoginUserID.Size = new System.Drawing.Size(103, 29);
-            this.cbxPPLoginUserID.TabIndex = 35;
-            this.cbxPPLoginUserID.Text = "User ID";
-            this.cbxPPLoginUserID.UseVisualStyleBackColor = false;
-            // 
-            // cbxPPUnknown
-            // 
-            this.cbxPPUnknown.AutoSize = true;
-            this.cbxPPUnknown.BackColor = System.Drawing.Color.White;
-            this.cbxPPUnknown.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbxPPUnknown.ForeColor = System.Drawing.Color.Black;
-            this.cbxPPUnknown.Location = new System.Drawing.Point(111, 409);
-            this.cbxPPUnknown.Name = "cbxPPUnknown";
-            this.cbxPPUnknown.Size = new System.Drawing.Size(143, 29);
-            this.cbxPPUnknown.TabIndex = 34;
-            this.cbxPPUnknown.Text = "Unknow IDs";
-            this.cbxPPUnknown.UseVisualStyleBackColor = false;
-            this.cbxPPUnknown.CheckedChanged += new System.EventHandler(this.cbxPPUnknown_CheckedChanged);
-            // 
-            // btnPPImageScanDown
-            // 
-            this.btnPPImageScanDown.Location = new System.Drawing.Point(336, 212);
-            this.btnPPImageScanDown.Name = "btnPPImageScanDown";
-            this.btnPPImageScanDown.Size = new System.Drawing.Size(38, 23);
-            this.btnPPImageScanDown.TabIndex = 61;
-            this.btnPPImageScanDown.Text = "<";
-            this.btnPPImageScanDown.UseVisualStyleBackColor = true;
-            this.btnPPImageScanDown.Click += new System.EventHandler(this.btnPPImageScanDown_Click);
-            // 
-            // cbxPPLoginTestID
-            // 
-            this.cbxPPLoginTestID.AutoSize = true;
-            this.cbxPPLoginTestID.BackColor = System.Drawing.Color.White;
-            this.cbxPPLoginTestID.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbxPPLoginTestID.Location = new System.Drawing.Point(33, 409);
-            this.cbxPPLoginTestID.Name = "cbxPPLoginTestID";
-            this.cbxPPLoginTestID.Size = new System.Drawing.Size(101, 29);
-            this.cbxPPLoginTestID.TabIndex = 35;
-            this.cbxPPLoginTestID.Text = "Test ID";
-            this.cbxPPLoginTestID.UseVisualStyleBackColor = false;
-            // 
-            // label9
-            // 
-            this.label9.BackColor = System.Drawing.Color.Lavender;
-            this.label9.Location = new System.Drawing.Point(304, 10);
-            this.label9.Margin = new System.Windows.Forms.Padding(0);
-            this.label9.Name = "label9";
-            this.label9.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label9.Size = new System.Drawing.Size(305, 22);
-            this.label9.TabIndex = 58;
-            this.label9.Text = "Pin Checking";
-            this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label13
-            // 
-            this.label13.BackColor = System.Drawing.Color.Lavender;
-            this.label13.Location = new System.Drawing.Point(10, 375);
-            this.label13.Margin = new System.Windows.Forms.Padding(0);
-            this.label13.Name = "label13";
-            this.label13.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label13.Size = new System.Drawing.Size(279, 22);
-            this.label13.TabIndex = 58;
-            this.label13.Text = "ID Types Allowed";
-            this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label62
-            // 
-            this.label62.BackColor = System.Drawing.Color.Lavender;
-            this.label62.Location = new System.Drawing.Point(10, 239);
-            this.label62.Margin = new System.Windows.Forms.Padding(0);
-            this.label62.Name = "label62";
-            this.label62.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label62.Size = new System.Drawing.Size(279, 22);
-            this.label62.TabIndex = 58;
-            this.label62.Text = "Barcode Reader";
-            this.label62.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label20
-            // 
-            this.label20.BackColor = System.Drawing.Color.Lavender;
-            this.label20.Location = new System.Drawing.Point(10, 302);
-            this.label20.Margin = new System.Windows.Forms.Padding(0);
-            this.label20.Name = "label20";
-            this.label20.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label20.Size = new System.Drawing.Size(279, 22);
-            this.label20.TabIndex = 58;
-            this.label20.Text = "Keypad";
-            this.label20.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label8
-            // 
-            this.label8.BackColor = System.Drawing.Color.Lavender;
-            this.label8.Location = new System.Drawing.Point(10, 148);
-            this.label8.Margin = new System.Windows.Forms.Padding(0);
-            this.label8.Name = "label8";
-            this.label8.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label8.Size = new System.Drawing.Size(279, 22);
-            this.label8.TabIndex = 58;
-            this.label8.Text = "ID / Badge Properties";
-            this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label38
-            // 
-            this.label38.AutoSize = true;
-            this.label38.BackColor = System.Drawing.Color.White;
-            this.label38.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label38.ForeColor = System.Drawing.Color.Black;
-            this.label38.Location = new System.Drawing.Point(318, 107);
-            this.label38.Name = "label38";
-            this.label38.Size = new System.Drawing.Size(222, 25);
-            this.label38.TabIndex = 32;
-            this.label38.Text = "Force PIN change every";
-            this.label38.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // lPPL25
-            // 
-            this.lPPL25.AutoSize = true;
-            this.lPPL25.BackColor = System.Drawing.Color.White;
-            this.lPPL25.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lPPL25.ForeColor = System.Drawing.Color.Black;
-            this.lPPL25.Location = new System.Drawing.Point(367, 72);
-            this.lPPL25.Name = "lPPL25";
-            this.lPPL25.Size = new System.Drawing.Size(152, 25);
-            this.lPPL25.TabIndex = 32;
-            this.lPPL25.Text = "Max PIN Retries";
-            this.lPPL25.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // cbxPPPINChecking
-            // 
-            this.cbxPPPINChecking.AutoSize = true;
-            this.cbxPPPINChecking.BackColor = System.Drawing.Color.White;
-            this.cbxPPPINChecking.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbxPPPINChecking.Location = new System.Drawing.Point(321, 40);
-            this.cbxPPPINChecking.Name = "cbxPPPINChecking";
-            this.cbxPPPINChecking.Size = new System.Drawing.Size(228, 29);
-            this.cbxPPPINChecking.TabIndex = 35;
-            this.cbxPPPINChecking.Text = "PIN checking enabled";
-            this.cbxPPPINChecking.UseVisualStyleBackColor = false;
-            // 
-            // cbPPPinDays
-            // 
-            this.cbPPPinDays.DropDownHeight = 200;
-            this.cbPPPinDays.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbPPPinDays.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbPPPinDays.FormattingEnabled = true;
-            this.cbPPPinDays.IntegralHeight = false;
-            this.cbPPPinDays.Location = new System.Drawing.Point(477, 103);
-            this.cbPPPinDays.Name = "cbPPPinDays";
-            this.cbPPPinDays.Size = new System.Drawing.Size(113, 33);
-            this.cbPPPinDays.TabIndex = 31;
-            // 
-            // cbxPPBarcode
-            // 
-            this.cbxPPBarcode.AutoSize = true;
-            this.cbxPPBarcode.BackColor = System.Drawing.Color.White;
-            this.cbxPPBarcode.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbxPPBarcode.Location = new System.Drawing.Point(33, 272);
-            this.cbxPPBarcode.Name = "cbxPPBarcode";
-            this.cbxPPBarcode.Size = new System.Drawing.Size(245, 29);
-            this.cbxPPBarcode.TabIndex = 35;
-            this.cbxPPBarcode.Text = "Enable Barcode Reader";
-            this.cbxPPBarcode.UseVisualStyleBackColor = false;
-            // 
-            // cbPPPinRetry
-            // 
-            this.cbPPPinRetry.DropDownHeight = 200;
-            this.cbPPPinRetry.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbPPPinRetry.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbPPPinRetry.FormattingEnabled = true;
-            this.cbPPPinRetry.IntegralHeight = false;
-            this.cbPPPinRetry.Location = new System.Drawing.Point(477, 69);
-            this.cbPPPinRetry.Name = "cbPPPinRetry";
-            this.cbPPPinRetry.Size = new System.Drawing.Size(38, 33);
-            this.cbPPPinRetry.TabIndex = 31;
-            // 
-            // cbxPPKeypad
-            // 
-            this.cbxPPKeypad.AutoSize = true;
-            this.cbxPPKeypad.BackColor = System.Drawing.Color.White;
-            this.cbxPPKeypad.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbxPPKeypad.Location = new System.Drawing.Point(33, 335);
-            this.cbxPPKeypad.Name = "cbxPPKeypad";
-            this.cbxPPKeypad.Size = new System.Drawing.Size(161, 29);
-            this.cbxPPKeypad.TabIndex = 35;
-            this.cbxPPKeypad.Text = "Show Keypad";
-            this.cbxPPKeypad.UseVisualStyleBackColor = false;
-            // 
-            // lPPL8
-            // 
-            this.lPPL8.AutoSize = true;
-            this.lPPL8.BackColor = System.Drawing.Color.White;
-            this.lPPL8.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lPPL8.ForeColor = System.Drawing.Color.Black;
-            this.lPPL8.Location = new System.Drawing.Point(140, 183);
-            this.lPPL8.Margin = new System.Windows.Forms.Padding(0);
-            this.lPPL8.Name = "lPPL8";
-            this.lPPL8.Size = new System.Drawing.Size(72, 25);
-            this.lPPL8.TabIndex = 26;
-            this.lPPL8.Text = "Length";
-            this.lPPL8.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // cbxPPLeadZerosRemove
-            // 
-            this.cbxPPLeadZerosRemove.AutoSize = true;
-            this.cbxPPLeadZerosRemove.Location = new System.Drawing.Point(75, 213);
-            this.cbxPPLeadZerosRemove.Name = "cbxPPLeadZerosRemove";
-            this.cbxPPLeadZerosRemove.Size = new System.Drawing.Size(240, 29);
-            this.cbxPPLeadZerosRemove.TabIndex = 40;
-            this.cbxPPLeadZerosRemove.Text = "Remove Leading Zeros";
-            this.cbxPPLeadZerosRemove.UseVisualStyleBackColor = true;
-            // 
-            // lPPL7
-            // 
-            this.lPPL7.AutoSize = true;
-            this.lPPL7.BackColor = System.Drawing.Color.White;
-            this.lPPL7.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lPPL7.ForeColor = System.Drawing.Color.Black;
-            this.lPPL7.Location = new System.Drawing.Point(20, 183);
-            this.lPPL7.Margin = new System.Windows.Forms.Padding(0);
-            this.lPPL7.Name = "lPPL7";
-            this.lPPL7.Size = new System.Drawing.Size(77, 25);
-            this.lPPL7.TabIndex = 26;
-            this.lPPL7.Text = "ID Start";
-            this.lPPL7.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // cbPPIDLength
-            // 
-            this.cbPPIDLength.DropDownHeight = 200;
-            this.cbPPIDLength.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbPPIDLength.Font = new System.Drawing.Font("Ubuntu Mono", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbPPIDLength.FormattingEnabled = true;
-            this.cbPPIDLength.IntegralHeight = false;
-            this.cbPPIDLength.Location = new System.Drawing.Point(191, 178);
-            this.cbPPIDLength.Name = "cbPPIDLength";
-            this.cbPPIDLength.Size = new System.Drawing.Size(50, 33);
-            this.cbPPIDLength.TabIndex = 31;
-            // 
-            // cbPPIDStart
-            // 
-            this.cbPPIDStart.DropDownHeight = 200;
-            this.cbPPIDStart.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbPPIDStart.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbPPIDStart.FormattingEnabled = true;
-            this.cbPPIDStart.IntegralHeight = false;
-            this.cbPPIDStart.Location = new System.Drawing.Point(75, 180);
-            this.cbPPIDStart.Name = "cbPPIDStart";
-            this.cbPPIDStart.Size = new System.Drawing.Size(50, 33);
-            this.cbPPIDStart.TabIndex = 29;
-            // 
-            // label21
-            // 
-            this.label21.BackColor = System.Drawing.Color.Lavender;
-            this.label21.Location = new System.Drawing.Point(304, 146);
-            this.label21.Margin = new System.Windows.Forms.Padding(0);
-            this.label21.Name = "label21";
-            this.label21.Padding = new System.Windows.Forms.Padding(10, 5, 0, 0);
-            this.label21.Size = new System.Drawing.Size(305, 158);
-            this.label21.TabIndex = 58;
-            this.label21.Text = "Scan Prompt Image";
-            // 
-            // pbPPImageScan
-            // 
-            this.pbPPImageScan.Image = ((System.Drawing.Image)(resources.GetObject("pbPPImageScan.Image")));
-            this.pbPPImageScan.Location = new System.Drawing.Point(383, 174);
-            this.pbPPImageScan.Name = "pbPPImageScan";
-            this.pbPPImageScan.Size = new System.Drawing.Size(160, 100);
-            this.pbPPImageScan.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pbPPImageScan.TabIndex = 59;
-            this.pbPPImageScan.TabStop = false;
-            // 
-            // tpPPSys
-            // 
-            this.tpPPSys.BackColor = System.Drawing.Color.White;
-            this.tpPPSys.Controls.Add(this.label70);
-            this.tpPPSys.Controls.Add(this.label81);
-            this.tpPPSys.Controls.Add(this.cbxPPDiagLogBarcode);
-            this.tpPPSys.Controls.Add(this.cbxPPDiagLogTouch);
-            this.tpPPSys.Controls.Add(this.cbxPPDiagLogCom);
-            this.tpPPSys.Controls.Add(this.cbxPPScreenCapture);
-            this.tpPPSys.Controls.Add(this.cbxPPTXArchive);
-            this.tpPPSys.Controls.Add(this.cbxPPNetServices);
-            this.tpPPSys.Controls.Add(this.cbxPPLocNameSet);
-            this.tpPPSys.Controls.Add(this.label25);
-            this.tpPPSys.Controls.Add(this.cbPPVolBuzz);
-            this.tpPPSys.Controls.Add(this.label27);
-            this.tpPPSys.Controls.Add(this.lPPL4);
-            this.tpPPSys.Controls.Add(this.label29);
-            this.tpPPSys.Controls.Add(this.label75);
-            this.tpPPSys.Controls.Add(this.label40);
-            this.tpPPSys.Controls.Add(this.lPPLocationName);
-            this.tpPPSys.Controls.Add(this.lPPL21);
-            this.tpPPSys.Controls.Add(this.cbPPLogDays);
-            this.tpPPSys.Controls.Add(this.label85);
-            this.tpPPSys.Controls.Add(this.label83);
-            this.tpPPSys.Controls.Add(this.label82);
-            this.tpPPSys.Controls.Add(this.lPPL22);
-            this.tpPPSys.Location = new System.Drawing.Point(4, 32);
-            this.tpPPSys.Margin = new System.Windows.Forms.Padding(0);
-            this.tpPPSys.Name = "tpPPSys";
-            this.tpPPSys.Size = new System.Drawing.Size(862, 677);
-            this.tpPPSys.TabIndex = 2;
-            this.tpPPSys.Text = "System";
-            // 
-            // label70
-            // 
-            this.label70.BackColor = System.Drawing.Color.Lavender;
-            this.label70.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label70.ForeColor = System.Drawing.Color.Black;
-            this.label70.Location = new System.Drawing.Point(300, 145);
-            this.label70.Name = "label70";
-            this.label70.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label70.Size = new System.Drawing.Size(268, 22);
-            this.label70.TabIndex = 70;
-            this.label70.Text = "SmartLog Diagnostic Logs";
-            this.label70.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label81
-            // 
-            this.label81.Location = new System.Drawing.Point(300, 181);
-            this.label81.Name = "label81";
-            this.label81.Size = new System.Drawing.Size(287, 40);
-            this.label81.TabIndex = 65;
-            this.label81.Text = "Diagnostic logs reduce system performance - Use only on a temporary basis..";
-            // 
-            // cbxPPDiagLogBarcode
-            // 
-            this.cbxPPDiagLogBarcode.AutoSize = true;
-            this.cbxPPDiagLogBarcode.Location = new System.Drawing.Point(458, 282);
-            this.cbxPPDiagLogBarcode.Name = "cbxPPDiagLogBarcode";
-            this.cbxPPDiagLogBarcode.Size = new System.Drawing.Size(110, 29);
-            this.cbxPPDiagLogBarcode.TabIndex = 63;
-            this.cbxPPDiagLogBarcode.Text = "Enabled";
-            this.cbxPPDiagLogBarcode.UseVisualStyleBackColor = true;
-            // 
-            // cbxPPDiagLogTouch
-            // 
-            this.cbxPPDiagLogTouch.AutoSize = true;
-            this.cbxPPDiagLogTouch.Location = new System.Drawing.Point(459, 255);
-            this.cbxPPDiagLogTouch.Name = "cbxPPDiagLogTouch";
-            this.cbxPPDiagLogTouch.Size = new System.Drawing.Size(110, 29);
-            this.cbxPPDiagLogTouch.TabIndex = 63;
-            this.cbxPPDiagLogTouch.Text = "Enabled";
-            this.cbxPPDiagLogTouch.UseVisualStyleBackColor = true;
-            // 
-            // cbxPPDiagLogCom
-            // 
-            this.cbxPPDiagLogCom.AutoSize = true;
-            this.cbxPPDiagLogCom.Location = new System.Drawing.Point(459, 227);
-            this.cbxPPDiagLogCom.Name = "cbxPPDiagLogCom";
-            this.cbxPPDiagLogCom.Size = new System.Drawing.Size(110, 29);
-            this.cbxPPDiagLogCom.TabIndex = 63;
-            this.cbxPPDiagLogCom.Text = "Enabled";
-            this.cbxPPDiagLogCom.UseVisualStyleBackColor = true;
-            // 
-            // cbxPPScreenCapture
-            // 
-            this.cbxPPScreenCapture.AutoSize = true;
-            this.cbxPPScreenCapture.Location = new System.Drawing.Point(13, 42);
-            this.cbxPPScreenCapture.Name = "cbxPPScreenCapture";
-            this.cbxPPScreenCapture.Size = new System.Drawing.Size(110, 29);
-            this.cbxPPScreenCapture.TabIndex = 63;
-            this.cbxPPScreenCapture.Text = "Enabled";
-            this.cbxPPScreenCapture.UseVisualStyleBackColor = true;
-            // 
-            // cbxPPTXArchive
-            // 
-            this.cbxPPTXArchive.AutoSize = true;
-            this.cbxPPTXArchive.Enabled = false;
-            this.cbxPPTXArchive.Location = new System.Drawing.Point(16, 176);
-            this.cbxPPTXArchive.Name = "cbxPPTXArchive";
-            this.cbxPPTXArchive.Size = new System.Drawing.Size(110, 29);
-            this.cbxPPTXArchive.TabIndex = 63;
-            this.cbxPPTXArchive.Text = "Enabled";
-            this.cbxPPTXArchive.UseVisualStyleBackColor = true;
-            // 
-            // cbxPPNetServices
-            // 
-            this.cbxPPNetServices.AutoSize = true;
-            this.cbxPPNetServices.Location = new System.Drawing.Point(303, 42);
-            this.cbxPPNetServices.Name = "cbxPPNetServices";
-            this.cbxPPNetServices.Size = new System.Drawing.Size(110, 29);
-            this.cbxPPNetServices.TabIndex = 63;
-            this.cbxPPNetServices.Text = "Enabled";
-            this.cbxPPNetServices.UseVisualStyleBackColor = true;
-            // 
-            // cbxPPLocNameSet
-            // 
-            this.cbxPPLocNameSet.BackColor = System.Drawing.Color.Lavender;
-            this.cbxPPLocNameSet.Location = new System.Drawing.Point(13, 68);
-            this.cbxPPLocNameSet.Name = "cbxPPLocNameSet";
-            this.cbxPPLocNameSet.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.cbxPPLocNameSet.Size = new System.Drawing.Size(268, 22);
-            this.cbxPPLocNameSet.TabIndex = 62;
-            this.cbxPPLocNameSet.Text = "Location Name";
-            this.cbxPPLocNameSet.UseVisualStyleBackColor = false;
-            this.cbxPPLocNameSet.Click += new System.EventHandler(this.cbxPPLocNameSet_Click);
-            // 
-            // label25
-            // 
-            this.label25.BackColor = System.Drawing.Color.Lavender;
-            this.label25.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label25.ForeColor = System.Drawing.Color.Black;
-            this.label25.Location = new System.Drawing.Point(300, 312);
-            this.label25.Name = "label25";
-            this.label25.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label25.Size = new System.Drawing.Size(268, 22);
-            this.label25.TabIndex = 61;
-            this.label25.Text = "Log Retention";
-            this.label25.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.label25.Visible = false;
-            // 
-            // cbPPVolBuzz
-            // 
-            this.cbPPVolBuzz.BackColor = System.Drawing.Color.White;
-            this.cbPPVolBuzz.DropDownHeight = 200;
-            this.cbPPVolBuzz.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbPPVolBuzz.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbPPVolBuzz.FormattingEnabled = true;
-            this.cbPPVolBuzz.IntegralHeight = false;
-            this.cbPPVolBuzz.Location = new System.Drawing.Point(403, 101);
-            this.cbPPVolBuzz.Name = "cbPPVolBuzz";
-            this.cbPPVolBuzz.Size = new System.Drawing.Size(50, 33);
-            this.cbPPVolBuzz.TabIndex = 33;
-            // 
-            // label27
-            // 
-            this.label27.BackColor = System.Drawing.Color.Lavender;
-            this.label27.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label27.ForeColor = System.Drawing.Color.Black;
-            this.label27.Location = new System.Drawing.Point(300, 70);
-            this.label27.Name = "label27";
-            this.label27.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label27.Size = new System.Drawing.Size(268, 22);
-            this.label27.TabIndex = 61;
-            this.label27.Text = "Volume";
-            this.label27.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // lPPL4
-            // 
-            this.lPPL4.AutoSize = true;
-            this.lPPL4.BackColor = System.Drawing.Color.White;
-            this.lPPL4.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lPPL4.ForeColor = System.Drawing.Color.Black;
-            this.lPPL4.Location = new System.Drawing.Point(300, 105);
-            this.lPPL4.Name = "lPPL4";
-            this.lPPL4.Size = new System.Drawing.Size(145, 25);
-            this.lPPL4.TabIndex = 32;
-            this.lPPL4.Text = "Buzzer Volume";
-            this.lPPL4.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // label29
-            // 
-            this.label29.BackColor = System.Drawing.Color.Lavender;
-            this.label29.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label29.ForeColor = System.Drawing.Color.Black;
-            this.label29.Location = new System.Drawing.Point(10, 11);
-            this.label29.Name = "label29";
-            this.label29.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label29.Size = new System.Drawing.Size(268, 22);
-            this.label29.TabIndex = 61;
-            this.label29.Text = "Screen Capture";
-            this.label29.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label75
-            // 
-            this.label75.BackColor = System.Drawing.Color.Lavender;
-            this.label75.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label75.ForeColor = System.Drawing.Color.Black;
-            this.label75.Location = new System.Drawing.Point(13, 145);
-            this.label75.Name = "label75";
-            this.label75.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label75.Size = new System.Drawing.Size(268, 22);
-            this.label75.TabIndex = 61;
-            this.label75.Text = "Transaction Archive";
-            this.label75.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label40
-            // 
-            this.label40.BackColor = System.Drawing.Color.Lavender;
-            this.label40.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label40.ForeColor = System.Drawing.Color.Black;
-            this.label40.Location = new System.Drawing.Point(300, 11);
-            this.label40.Name = "label40";
-            this.label40.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label40.Size = new System.Drawing.Size(268, 22);
-            this.label40.TabIndex = 61;
-            this.label40.Text = "Network Services";
-            this.label40.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // lPPLocationName
-            // 
-            this.lPPLocationName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lPPLocationName.Location = new System.Drawing.Point(13, 96);
-            this.lPPLocationName.Name = "lPPLocationName";
-            this.lPPLocationName.Size = new System.Drawing.Size(265, 30);
-            this.lPPLocationName.TabIndex = 39;
-            // 
-            // lPPL21
-            // 
-            this.lPPL21.AutoSize = true;
-            this.lPPL21.BackColor = System.Drawing.Color.White;
-            this.lPPL21.Font = new System.Drawing.Font("Ubuntu Mono", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lPPL21.ForeColor = System.Drawing.Color.Black;
-            this.lPPL21.Location = new System.Drawing.Point(470, 341);
-            this.lPPL21.Name = "lPPL21";
-            this.lPPL21.Size = new System.Drawing.Size(60, 25);
-            this.lPPL21.TabIndex = 32;
-            this.lPPL21.Text = "days";
-            this.lPPL21.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.lPPL21.Visible = false;
-            // 
-            // cbPPLogDays
-            // 
-            this.cbPPLogDays.BackColor = System.Drawing.Color.White;
-            this.cbPPLogDays.DropDownHeight = 200;
-            this.cbPPLogDays.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbPPLogDays.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbPPLogDays.FormattingEnabled = true;
-            this.cbPPLogDays.IntegralHeight = false;
-            this.cbPPLogDays.Location = new System.Drawing.Point(414, 338);
-            this.cbPPLogDays.Name = "cbPPLogDays";
-            this.cbPPLogDays.Size = new System.Drawing.Size(50, 33);
-            this.cbPPLogDays.TabIndex = 33;
-            this.cbPPLogDays.Visible = false;
-            // 
-            // label85
-            // 
-            this.label85.AutoSize = true;
-            this.label85.BackColor = System.Drawing.Color.White;
-            this.label85.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label85.ForeColor = System.Drawing.Color.Black;
-            this.label85.Location = new System.Drawing.Point(392, 282);
-            this.label85.Name = "label85";
-            this.label85.Size = new System.Drawing.Size(85, 25);
-            this.label85.TabIndex = 32;
-            this.label85.Text = "Barcode";
-            this.label85.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // label83
-            // 
-            this.label83.AutoSize = true;
-            this.label83.BackColor = System.Drawing.Color.White;
-            this.label83.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label83.ForeColor = System.Drawing.Color.Black;
-            this.label83.Location = new System.Drawing.Point(361, 257);
-            this.label83.Name = "label83";
-            this.label83.Size = new System.Drawing.Size(136, 25);
-            this.label83.TabIndex = 32;
-            this.label83.Text = "Touch Screen";
-            this.label83.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // label82
-            // 
-            this.label82.AutoSize = true;
-            this.label82.BackColor = System.Drawing.Color.White;
-            this.label82.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label82.ForeColor = System.Drawing.Color.Black;
-            this.label82.Location = new System.Drawing.Point(302, 229);
-            this.label82.Name = "label82";
-            this.label82.Size = new System.Drawing.Size(222, 25);
-            this.label82.TabIndex = 32;
-            this.label82.Text = "Internal communications";
-            this.label82.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // lPPL22
-            // 
-            this.lPPL22.AutoSize = true;
-            this.lPPL22.BackColor = System.Drawing.Color.White;
-            this.lPPL22.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lPPL22.ForeColor = System.Drawing.Color.Black;
-            this.lPPL22.Location = new System.Drawing.Point(300, 343);
-            this.lPPL22.Name = "lPPL22";
-            this.lPPL22.Size = new System.Drawing.Size(142, 25);
-            this.lPPL22.TabIndex = 32;
-            this.lPPL22.Text = "Retain Logs for";
-            this.lPPL22.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.lPPL22.Visible = false;
-            // 
-            // tpPPDewPoint
-            // 
-            this.tpPPDewPoint.BackColor = System.Drawing.Color.White;
-            this.tpPPDewPoint.Controls.Add(this.nudPPRH);
-            this.tpPPDewPoint.Controls.Add(this.nudPPTemp);
-            this.tpPPDewPoint.Controls.Add(this.rbPPTempF);
-            this.tpPPDewPoint.Controls.Add(this.cbxPPDewPoint);
-            this.tpPPDewPoint.Controls.Add(this.lPPL15);
-            this.tpPPDewPoint.Controls.Add(this.rbPPTempC);
-            this.tpPPDewPoint.Controls.Add(this.label14);
-            this.tpPPDewPoint.Controls.Add(this.label10);
-            this.tpPPDewPoint.Controls.Add(this.label12);
-            this.tpPPDewPoint.Controls.Add(this.label6);
-            this.tpPPDewPoint.Controls.Add(this.lPPDewPoint);
-            this.tpPPDewPoint.Controls.Add(this.cbPPTempFreq);
-            this.tpPPDewPoint.Controls.Add(this.label15);
-            this.tpPPDewPoint.Controls.Add(this.lPPL11);
-            this.tpPPDewPoint.Location = new System.Drawing.Point(4, 32);
-            this.tpPPDewPoint.Margin = new System.Windows.Forms.Padding(0);
-            this.tpPPDewPoint.Name = "tpPPDewPoint";
-            this.tpPPDewPoint.Size = new System.Drawing.Size(862, 677);
-            this.tpPPDewPoint.TabIndex = 3;
-            this.tpPPDewPoint.Text = "Dew Point";
-            // 
-            // nudPPRH
-            // 
-            this.nudPPRH.Location = new System.Drawing.Point(207, 210);
-            this.nudPPRH.Name = "nudPPRH";
-            this.nudPPRH.Size = new System.Drawing.Size(50, 30);
-            this.nudPPRH.TabIndex = 60;
-            this.nudPPRH.ValueChanged += new System.EventHandler(this.dewPoint_ValueChanged);
-            // 
-            // nudPPTemp
-            // 
-            this.nudPPTemp.Location = new System.Drawing.Point(85, 210);
-            this.nudPPTemp.Name = "nudPPTemp";
-            this.nudPPTemp.Size = new System.Drawing.Size(50, 30);
-            this.nudPPTemp.TabIndex = 60;
-            this.nudPPTemp.ValueChanged += new System.EventHandler(this.dewPoint_ValueChanged);
-            // 
-            // rbPPTempF
-            // 
-            this.rbPPTempF.AutoSize = true;
-            this.rbPPTempF.Location = new System.Drawing.Point(100, 41);
-            this.rbPPTempF.Name = "rbPPTempF";
-            this.rbPPTempF.Size = new System.Drawing.Size(119, 29);
-            this.rbPPTempF.TabIndex = 38;
-            this.rbPPTempF.TabStop = true;
-            this.rbPPTempF.Text = "Farenheit";
-            this.rbPPTempF.UseVisualStyleBackColor = true;
-            this.rbPPTempF.Click += new System.EventHandler(this.rbPPTempFC_Click);
-            // 
-            // cbxPPDewPoint
-            // 
-            this.cbxPPDewPoint.AutoSize = true;
-            this.cbxPPDewPoint.Location = new System.Drawing.Point(13, 184);
-            this.cbxPPDewPoint.Name = "cbxPPDewPoint";
-            this.cbxPPDewPoint.Size = new System.Drawing.Size(387, 29);
-            this.cbxPPDewPoint.TabIndex = 59;
-            this.cbxPPDewPoint.Text = "Auto Adjust Foot High Limit at Dew Point";
-            this.cbxPPDewPoint.UseVisualStyleBackColor = true;
-            // 
-            // lPPL15
-            // 
-            this.lPPL15.AutoSize = true;
-            this.lPPL15.BackColor = System.Drawing.Color.White;
-            this.lPPL15.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lPPL15.ForeColor = System.Drawing.Color.Black;
-            this.lPPL15.Location = new System.Drawing.Point(203, 107);
-            this.lPPL15.Name = "lPPL15";
-            this.lPPL15.Size = new System.Drawing.Size(80, 25);
-            this.lPPL15.TabIndex = 32;
-            this.lPPL15.Text = "minutes";
-            this.lPPL15.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // rbPPTempC
-            // 
-            this.rbPPTempC.AutoSize = true;
-            this.rbPPTempC.Location = new System.Drawing.Point(19, 41);
-            this.rbPPTempC.Name = "rbPPTempC";
-            this.rbPPTempC.Size = new System.Drawing.Size(102, 29);
-            this.rbPPTempC.TabIndex = 38;
-            this.rbPPTempC.TabStop = true;
-            this.rbPPTempC.Text = "Celsius";
-            this.rbPPTempC.UseVisualStyleBackColor = true;
-            this.rbPPTempC.Click += new System.EventHandler(this.rbPPTempFC_Click);
-            // 
-            // label14
-            // 
-            this.label14.AutoSize = true;
-            this.label14.BackColor = System.Drawing.Color.White;
-            this.label14.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label14.ForeColor = System.Drawing.Color.Black;
-            this.label14.Location = new System.Drawing.Point(40, 213);
-            this.label14.Name = "label14";
-            this.label14.Size = new System.Drawing.Size(63, 25);
-            this.label14.TabIndex = 32;
-            this.label14.Text = "Temp";
-            this.label14.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // label10
-            // 
-            this.label10.BackColor = System.Drawing.Color.Lavender;
-            this.label10.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label10.ForeColor = System.Drawing.Color.Black;
-            this.label10.Location = new System.Drawing.Point(10, 145);
-            this.label10.Name = "label10";
-            this.label10.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label10.Size = new System.Drawing.Size(268, 22);
-            this.label10.TabIndex = 32;
-            this.label10.Text = "Dew Point Trigger";
-            this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label12
-            // 
-            this.label12.BackColor = System.Drawing.Color.Lavender;
-            this.label12.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label12.ForeColor = System.Drawing.Color.Black;
-            this.label12.Location = new System.Drawing.Point(10, 75);
-            this.label12.Name = "label12";
-            this.label12.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.label12.Size = new System.Drawing.Size(268, 22);
-            this.label12.TabIndex = 32;
-            this.label12.Text = "Check Frequency";
-            this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label6
-            // 
-            this.label6.BackColor = System.Drawing.Color.Lavender;
-            this.label6.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label6.ForeColor = System.Drawing.Color.Black;
+            this.components = new System.ComponentModel.Container();
+            this.tabsLORBELIX = new System.Windows.Forms.TabControl();
+            this.tabPStatus = new System.Windows.Forms.TabPage();
+            this.panel13 = new System.Windows.Forms.Panel();
+            this.tabsPS = new System.Windows.Forms.TabControl();
+            this.tpPSS = new System.Windows.Forms.TabPage();
+            this.dgPSS = new System.Windows.Forms.DataGridView();
+            this.tpPSI = new System.Windows.Forms.TabPage();
+            this.dgPSI = new System.Windows.Forms.DataGridView();
+            this.tpPSLog = new System.Windows.Forms.TabPage();
+            this.dgPSLog = new System.Windows.Forms.DataGridView();
+            this.pnlbot = new System.Windows.Forms.Panel();
+            this.lPSStatus = new System.Windows.Forms.Label();
+            this.btnPSClear = new System.Windows.Forms.Button();
+            this.btnPSSaveAs = new System.Windows.Forms.Button();
+            this.btnPSCopy = new System.Windows.Forms.Button();
+            this.btnPSCancel = new System.Windows.Forms.Button();
+            this.btnPSUpdate = new System.Windows.Forms.Button();
+            this.btnPSRestart = new System.Windows.Forms.Button();
+            this.btnPSShutdown = new System.Windows.Forms.Button();
+            this.btnPSEnable = new System.Windows.Forms.Button();
+            this.btnPSDisable = new System.Windows.Forms.Button();
+            this.btnPSSetTime = new System.Windows.Forms.Button();
+            this.btnPSGet = new System.Windows.Forms.Button();
+            this.lPS1 = new System.Windows.Forms.Label();
+            this.lPS2 = new System.Windows.Forms.Label();
+            this.lPS3 = new System.Windows.Forms.Label();
+            this.lPS4 = new System.Windows.Forms.Label();
+            this.tabPPreferences = new System.Windows.Forms.TabPage();
+            this.tlpPPMain = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
+            this.lPPStatus = new System.Windows.Forms.Label();
+            this.tabsPP = new System.Windows.Forms.TabControl();
+            this.tpPPEsdTest = new System.Windows.Forms.TabPage();
+            this.cbxPPAnalogShow = new System.Windows.Forms.CheckBox();
+            this.cbxPPESDOverride = new System.Windows.Forms.CheckBox();
+            this.cbxPPFootPlate = new System.Windows.Forms.CheckBox();
+            this.label19 = new System.Windows.Forms.Label();
+            this.lPrefESDTestLimits = new System.Windows.Forms.Label();
+            this.cbxPPATM = new System.Windows.Forms.CheckBox();
+            this.cbLFH = new System.Windows.Forms.ComboBox();
+            this.lPPL20 = new System.Windows.Forms.Label();
+            this.label59 = new System.Windows.Forms.Label();
+            this.label66 = new System.Windows.Forms.Label();
+            this.label68 = new System.Windows.Forms.Label();
+            this.label17 = new System.Windows.Forms.Label();
+            this.cbPPUnknownIDTest = new System.Windows.Forms.ComboBox();
+            this.lPPL26 = new System.Windows.Forms.Label();
+            this.cbPPNoLoginTest = new System.Windows.Forms.ComboBox();
+            this.cbLFL = new System.Windows.Forms.ComboBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.cbLWL = new System.Windows.Forms.ComboBox();
+            this.cbLWH = new System.Windows.Forms.ComboBox();
+            this.lPPL18 = new System.Windows.Forms.Label();
+            this.lPPL19 = new System.Windows.Forms.Label();
+            this.tpPPIDBadge = new System.Windows.Forms.TabPage();
+            this.cbxPPpnlUnknown = new System.Windows.Forms.Panel();
+            this.label84 = new System.Windows.Forms.Label();
+            this.rbPPUnknownShowID = new System.Windows.Forms.RadioButton();
+            this.rbPPUnknownShowNothing = new System.Windows.Forms.RadioButton();
+            this.rbPPUnknownShowUnknown = new System.Windows.Forms.RadioButton();
+            this.tbPPAdminCode = new System.Windows.Forms.MaskedTextBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.label72 = new System.Windows.Forms.Label();
+            this.lPPL13 = new System.Windows.Forms.Label();
+            this.tbPPAdminBarcode = new System.Windows.Forms.TextBox();
+            this.lPPScanImageType = new System.Windows.Forms.Label();
+            this.btnPPImageScanUp = new System.Windows.Forms.Button();
+            this.cbxPPLoginUserID = new System.Windows.Forms.CheckBox();
+            this.cbxPPUnknown = new System.Windows.Forms.CheckBox();
+            this.btnPPImageScanDown = new System.Windows.Forms.Button();
+            this.cbxPPLoginTestID = new System.Windows.Forms.CheckBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.label62 = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.label38 = new System.Windows.Forms.Label();
+            this.lPPL25 = new System.Windows.Forms.Label();
+            this.cbxPPPINChecking = new System.Windows.Forms.CheckBox();
+            this.cbPPPinDays = new System.Windows.Forms.ComboBox();
+            this.cbxPPBarcode = new System.Windows.Forms.CheckBox();
+            this.cbPPPinRetry = new System.Windows.Forms.ComboBox();
+            this.cbxPPKeypad = new System.Windows.Forms.CheckBox();
+            this.lPPL8 = new System.Windows.Forms.Label();
+            this.cbxPPLeadZerosRemove = new System.Windows.Forms.CheckBox();
+            this.lPPL7 = new System.Windows.Forms.Label();
+            this.cbPPIDLength = new System.Windows.Forms.ComboBox();
+            this.cbPPIDStart = new System.Windows.Forms.ComboBox();
+            this.label21 = new System.Windows.Forms.Label();
+            this.pbPPImageScan = new System.Windows.Forms.PictureBox();
+            this.tpPPSys = new System.Windows.Forms.TabPage();
+            this.label70 = new System.Windows.Forms.Label();
+            this.label81 = new System.Windows.Forms.Label();
+            this.cbxPPDiagLogBarcode = new System.Windows.Forms.CheckBox();
+            this.cbxPPDiagLogTouch = new System.Windows.Forms.CheckBox();
+            this.cbxPPDiagLogCom = new System.Windows.Forms.CheckBox();
+            this.cbxPPScreenCapture = new System.Windows.Forms.CheckBox();
+            this.cbxPPTXArchive = new System.Windows.Forms.CheckBox();
+            this.cbxPPNetServices = new System.Windows.Forms.CheckBox();
+            this.cbxPPLocNameSet = new System.Windows.Forms.CheckBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.cbPPVolBuzz = new System.Windows.Forms.ComboBox();
+            this.label27 = new System.Windows.Forms.Label();
+            this.lPPL4 = new System.Windows.Forms.Label();
+            this.label29 = new System.Windows.Forms.Label();
+            this.label75 = new System.Windows.Forms.Label();
+            this.label40 = new System.Windows.Forms.Label();
+            this.lPPLocationName = new System.Windows.Forms.TextBox();
+            this.lPPL21 = new System.Windows.Forms.Label();
+            this.cbPPLogDays = new System.Windows.Forms.ComboBox();
+            this.label85 = new System.Windows.Forms.Label();
+            this.label83 = new System.Windows.Forms.Label();
+            this.label82 = new System.Windows.Forms.Label();
+            this.lPPL22 = new System.Windows.Forms.Label();
+            this.tpPPDewPoint = new System.Windows.Forms.TabPage();
+            this.nudPPRH = new System.Windows.Forms.NumericUpDown();
+            this.nudPPTemp = new System.Windows.Forms.NumericUpDown();
+            this.rbPPTempF = new System.Windows.Forms.RadioButton();
+            this.cbxPPDewPoint = new System.Windows.Forms.CheckBox();
+            this.lPPL15 = new System.Windows.Forms.Label();
+            this.rbPPTempC = new System.Windows.Forms.RadioButton();
+            this.label14 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.lPPDewPoint = new System.Windows.Forms.Label();
+            this.cbPPTempFreq = new System.Windows.Forms.ComboBox();
+            this.label15 = new System.Windows.Forms.Label();
+            this.lPPL11 = new System.Windows.Forms.Label();
+            this.tpPPDt = new System.Windows.Forms.TabPage();
+            this.pnlPPHoursOfOperation = new System.Windows.Forms.Panel();
+            this.cbxPHoursAll = new System.Windows.Forms.CheckBox();
+            this.btnPPHoursOfOperationAdd = new System.Windows.Forms.Button();
+            this.dgPHours = new System.Windows.Forms.DataGridView();
+            this.btnPPHoursOfOperationDelete = new System.Windows.Forms.Button();
+            this.cbxPPNTP = new System.Windows.Forms.CheckBox();
+            this.cbxPPHoursOfOperation = new System.Windows.Forms.CheckBox();
+            this.label41 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.label42 = new System.Windows.Forms.Label();
+            this.tbPPNPTServer = new System.Windows.Forms.Label();
+            this.tbPPTimeFormat = new System.Windows.Forms.Label();
+            this.nudPPTimeBias = new System.Windows.Forms.NumericUpDown();
+            this.lPPTODCur = new System.Windows.Forms.Label();
+            this.label63 = new System.Windows.Forms.Label();
+            this.lPPTODBias = new System.Windows.Forms.Label();
+            this.label31 = new System.Windows.Forms.Label();
+            this.label33 = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
+            this.label28 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.lPPL3 = new System.Windows.Forms.Label();
+            this.cbPPAdminTimeout = new System.Windows.Forms.ComboBox();
+            this.lPPL2 = new System.Windows.Forms.Label();
+            this.cbPPTimerTest = new System.Windows.Forms.ComboBox();
+            this.cbPPTimerLED = new System.Windows.Forms.ComboBox();
+            this.cbPPTimerRelay = new System.Windows.Forms.ComboBox();
+            this.lPPL1 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.tpPPLang = new System.Windows.Forms.TabPage();
+            this.rbPPLangJapanese = new System.Windows.Forms.RadioButton();
+            this.rbPPLangKorean = new System.Windows.Forms.RadioButton();
+            this.rbPPLangChineseTraditional = new System.Windows.Forms.RadioButton();
+            this.rbPPLangChineseSimplified = new System.Windows.Forms.RadioButton();
+            this.rbPPLangSpanish = new System.Windows.Forms.RadioButton();
+            this.rbPPLangEnglish = new System.Windows.Forms.RadioButton();
+            this.label26 = new System.Windows.Forms.Label();
+            this.tpPPLog = new System.Windows.Forms.TabPage();
+            this.dgPP = new System.Windows.Forms.DataGridView();
+            this.panel15 = new System.Windows.Forms.Panel();
+            this.panel16 = new System.Windows.Forms.Panel();
+            this.label32 = new System.Windows.Forms.Label();
+            this.rbPPDefaultsFactory = new System.Windows.Forms.RadioButton();
+            this.rbPPDefaultsCustom = new System.Windows.Forms.RadioButton();
+            this.btnPPSave = new System.Windows.Forms.Button();
+            this.btnPPReset = new System.Windows.Forms.Button();
+            this.btnPPCopyFromSmartlog = new System.Windows.Forms.Button();
+            this.btnPPCompare = new System.Windows.Forms.Button();
+            this.btnPPSet = new System.Windows.Forms.Button();
+            this.tlpPPOpMode = new System.Windows.Forms.TableLayoutPanel();
+            this.pnlTC = new System.Windows.Forms.Panel();
+            this.lPP4 = new System.Windows.Forms.Label();
+            this.cbxPPTimeClockOut = new System.Windows.Forms.CheckBox();
+            this.cbxPPTimeClockESDTest = new System.Windows.Forms.CheckBox();
+            this.cbxPPTimeClockCode = new System.Windows.Forms.CheckBox();
+            this.cbxPPTimeClockIn = new System.Windows.Forms.CheckBox();
+            this.pnlAC = new System.Windows.Forms.Panel();
+            this.cbxPPACESDPrompt = new System.Windows.Forms.CheckBox();
+            this.cbxPPACESDPass = new System.Windows.Forms.CheckBox();
+            this.cbxPPACCode = new System.Windows.Forms.CheckBox();
+            this.label39 = new System.Windows.Forms.Label();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.rbPPOpModeTC = new System.Windows.Forms.RadioButton();
+            this.rbPPOpModeESD = new System.Windows.Forms.RadioButton();
+            this.rbPPOpModeAC = new System.Windows.Forms.RadioButton();
+            this.lPP2 = new System.Windows.Forms.Label();
+            this.tabPTransactions = new System.Windows.Forms.TabPage();
+            this.lPTTotal = new System.Windows.Forms.Label();
+            this.dgPTTotal = new System.Windows.Forms.DataGridView();
+            this.tabsPT = new System.Windows.Forms.TabControl();
+            this.tpPTDownload = new System.Windows.Forms.TabPage();
+            this.tlpPTDownload = new System.Windows.Forms.TableLayoutPanel();
+            this.dgPTD = new System.Windows.Forms.DataGridView();
+            this.pnlPTDownloadBot = new System.Windows.Forms.Panel();
+            this.lPTStatus = new System.Windows.Forms.Label();
+            this.btnPTDClear = new System.Windows.Forms.Button();
+            this.btnPTDCopy = new System.Windows.Forms.Button();
+            this.tpPTLog = new System.Windows.Forms.TabPage();
+            this.tlpPTLog = new System.Windows.Forms.TableLayoutPanel();
+            this.dgPTLog = new System.Windows.Forms.DataGridView();
+            this.pnlPTLogBot = new System.Windows.Forms.Panel();
+            this.btnPTLClear = new System.Windows.Forms.Button();
+            this.btnPTLCopy = new System.Windows.Forms.Button();
+            this.btnPTCancel = new System.Windows.Forms.Button();
+            this.cbxPTDelete = new System.Windows.Forms.CheckBox();
+            this.btnPTDownload = new System.Windows.Forms.Button();
+            this.btnPTCount = new System.Windows.Forms.Button();
+            this.btnPTClear = new System.Windows.Forms.Button();
+            this.btnPTTEAM6Export = new System.Windows.Forms.Button();
+            this.btnPTTEAM5Export = new System.Windows.Forms.Button();
+            this.lPT1 = new System.Windows.Forms.Label();
+            this.tabPImages = new System.Windows.Forms.TabPage();
+            this.tabsPI = new System.Windows.Forms.TabControl();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.btnPISCustomCopy = new System.Windows.Forms.Button();
+            this.lPIS1 = new System.Windows.Forms.Label();
+            this.dgPIS = new System.Windows.Forms.DataGridView();
+            this.rbImageScanCustom = new System.Windows.Forms.RadioButton();
+            this.rbImageScanBio = new System.Windows.Forms.RadioButton();
+            this.rbImageScanHID = new System.Windows.Forms.RadioButton();
+            this.rbImageScanBarCode = new System.Windows.Forms.RadioButton();
+            this.btnPISSelectCustomImage = new System.Windows.Forms.Button();
+            this.btnPISUpload = new System.Windows.Forms.Button();
+            this.pbImageScanBio = new System.Windows.Forms.PictureBox();
+            this.pbImageScanProx = new System.Windows.Forms.PictureBox();
+            this.pbImageScanCustom = new System.Windows.Forms.PictureBox();
+            this.pbImageScanBarCode = new System.Windows.Forms.PictureBox();
+            this.label73 = new System.Windows.Forms.Label();
+            this.label60 = new System.Windows.Forms.Label();
+            this.tabPage9 = new System.Windows.Forms.TabPage();
+            this.label74 = new System.Windows.Forms.Label();
+            this.rbPFWImageSet2 = new System.Windows.Forms.RadioButton();
+            this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
+            this.dgPFW = new System.Windows.Forms.DataGridView();
+            this.lPFWStatus = new System.Windows.Forms.Label();
+            this.btnWristFail = new System.Windows.Forms.Button();
+            this.btnFootPrompt = new System.Windows.Forms.Button();
+            this.rbPFWImageSet1 = new System.Windows.Forms.RadioButton();
+            this.btnWristPrompt = new System.Windows.Forms.Button();
+            this.btnLeftPass = new System.Windows.Forms.Button();
+            this.btnPFWUpload = new System.Windows.Forms.Button();
+            this.btnWristPass = new System.Windows.Forms.Button();
+            this.btnRightPass = new System.Windows.Forms.Button();
+            this.btnCopyImageFileFormat = new System.Windows.Forms.Button();
+            this.btnPFWSaveCustom = new System.Windows.Forms.Button();
+            this.btnLeftFail = new System.Windows.Forms.Button();
+            this.lPFW1 = new System.Windows.Forms.Label();
+            this.btnRightFail = new System.Windows.Forms.Button();
+            this.btnWristNotTested = new System.Windows.Forms.Button();
+            this.btnLeftNoTest = new System.Windows.Forms.Button();
+            this.btnRightNoTest = new System.Windows.Forms.Button();
+            this.pbWristPrompt = new System.Windows.Forms.PictureBox();
+            this.pbFootPrompt = new System.Windows.Forms.PictureBox();
+            this.pbLeftPass = new System.Windows.Forms.PictureBox();
+            this.pbRightPass = new System.Windows.Forms.PictureBox();
+            this.pbWristNoTest = new System.Windows.Forms.PictureBox();
+            this.pbLeftFail = new System.Windows.Forms.PictureBox();
+            this.pbWristFail = new System.Windows.Forms.PictureBox();
+            this.pbRightFail = new System.Windows.Forms.PictureBox();
+            this.pbWristPass = new System.Windows.Forms.PictureBox();
+            this.pbLeftNoTest = new System.Windows.Forms.PictureBox();
+            this.pbRightNoTest = new System.Windows.Forms.PictureBox();
+            this.tabPage10 = new System.Windows.Forms.TabPage();
+            this.btnPSCapsCancel = new System.Windows.Forms.Button();
+            this.btnPSCapsGetList = new System.Windows.Forms.Button();
+            this.tabsPSCaps = new System.Windows.Forms.TabControl();
+            this.tpPSCapImageList = new System.Windows.Forms.TabPage();
+            this.label67 = new System.Windows.Forms.Label();
+            this.dgPSCapsList = new System.Windows.Forms.DataGridView();
+            this.tpPSCapLog = new System.Windows.Forms.TabPage();
+            this.dgPSCapsLog = new System.Windows.Forms.DataGridView();
+            this.btnPSCapDelete = new System.Windows.Forms.Button();
+            this.label64 = new System.Windows.Forms.Label();
+            this.btnPSCapsGetCount = new System.Windows.Forms.Button();
+            this.tabPUserList = new System.Windows.Forms.TabPage();
+            this.lPUUUStat = new System.Windows.Forms.Label();
+            this.pnlPUUpload = new System.Windows.Forms.Panel();
+            this.lPU1 = new System.Windows.Forms.Label();
+            this.btnPUAdd = new System.Windows.Forms.Button();
+            this.nudPPIDLength = new System.Windows.Forms.NumericUpDown();
+            this.lPU4 = new System.Windows.Forms.Label();
+            this.cbxPPLeadZeros = new System.Windows.Forms.CheckBox();
+            this.btnPUUpload = new System.Windows.Forms.Button();
+            this.lPU5 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.tbPUID2First = new System.Windows.Forms.TextBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.tbPUIDFirst = new System.Windows.Forms.TextBox();
+            this.tbPUIDCount = new System.Windows.Forms.TextBox();
+            this.tlpPUU = new System.Windows.Forms.TableLayoutPanel();
+            this.tabsPU = new System.Windows.Forms.TabControl();
+            this.tabPUU = new System.Windows.Forms.TabPage();
+            this.dgPUU = new System.Windows.Forms.DataGridView();
+            this.tabPUD = new System.Windows.Forms.TabPage();
+            this.btnPPUDClear = new System.Windows.Forms.Button();
+            this.btnPPUDCopy = new System.Windows.Forms.Button();
+            this.dgPUD = new System.Windows.Forms.DataGridView();
+            this.tabPULog = new System.Windows.Forms.TabPage();
+            this.btnPPULogClear = new System.Windows.Forms.Button();
+            this.btnPPULogCopy = new System.Windows.Forms.Button();
+            this.dgPULog = new System.Windows.Forms.DataGridView();
+            this.pnlBotPU = new System.Windows.Forms.Panel();
+            this.lPUStatus = new System.Windows.Forms.Label();
+            this.bntPUClear = new System.Windows.Forms.Button();
+            this.btnPUCopy = new System.Windows.Forms.Button();
+            this.btnPUCancel = new System.Windows.Forms.Button();
+            this.btnPUCount = new System.Windows.Forms.Button();
+            this.btnPUClear = new System.Windows.Forms.Button();
+            this.btnPUDownload = new System.Windows.Forms.Button();
+            this.lPU2 = new System.Windows.Forms.Label();
+            this.tabPLogs = new System.Windows.Forms.TabPage();
+            this.btnPLGetNetLog = new System.Windows.Forms.Button();
+            this.tlpPLogs = new System.Windows.Forms.TableLayoutPanel();
+            this.panel7 = new System.Windows.Forms.Panel();
+            this.btnPLCopy = new System.Windows.Forms.Button();
+            this.lPLStatus = new System.Windows.Forms.Label();
+            this.tabsPL = new System.Windows.Forms.TabControl();
+            this.tpPLBC = new System.Windows.Forms.TabPage();
+            this.dgPLBC = new System.Windows.Forms.DataGridView();
+            this.tpPLHID = new System.Windows.Forms.TabPage();
+            this.dgPLHID = new System.Windows.Forms.DataGridView();
+            this.tpPLSys = new System.Windows.Forms.TabPage();
+            this.dgPLSys = new System.Windows.Forms.DataGridView();
+            this.tpPLXi = new System.Windows.Forms.TabPage();
+            this.dgPLCom = new System.Windows.Forms.DataGridView();
+            this.tpPLV5 = new System.Windows.Forms.TabPage();
+            this.dgPLV5 = new System.Windows.Forms.DataGridView();
+            this.tpPLNet = new System.Windows.Forms.TabPage();
+            this.dgPLNet = new System.Windows.Forms.DataGridView();
+            this.btnPLGetHID = new System.Windows.Forms.Button();
+            this.btnPLGetWD = new System.Windows.Forms.Button();
+            this.btnPLGetV5Log = new System.Windows.Forms.Button();
+            this.btnPLGetComBC = new System.Windows.Forms.Button();
+            this.btnPLCancel = new System.Windows.Forms.Button();
+            this.btnPLGetComXi = new System.Windows.Forms.Button();
+            this.btnPLGetSys = new System.Windows.Forms.Button();
+            this.lPLFactory = new System.Windows.Forms.Label();
+            this.lPL1 = new System.Windows.Forms.Label();
+            this.tabsV5 = new System.Windows.Forms.TabControl();
+            this.tabVS = new System.Windows.Forms.TabPage();
+            this.btnVSCancel = new System.Windows.Forms.Button();
+            this.tlpVS = new System.Windows.Forms.TableLayoutPanel();
+            this.dgVS = new System.Windows.Forms.DataGridView();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.btnVSClearStatus = new System.Windows.Forms.Button();
+            this.btnVSCopyStatus = new System.Windows.Forms.Button();
+            this.lVSStatus = new System.Windows.Forms.Label();
+            this.btnVSSearchID = new System.Windows.Forms.Button();
+            this.btnVSMasterReset = new System.Windows.Forms.Button();
+            this.btnVSSetTime = new System.Windows.Forms.Button();
+            this.btnVSStatusGet = new System.Windows.Forms.Button();
+            this.label45 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label46 = new System.Windows.Forms.Label();
+            this.tabVP = new System.Windows.Forms.TabPage();
+            this.dgVP = new System.Windows.Forms.DataGridView();
+            this.lVPStatus = new System.Windows.Forms.Label();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.rbVPModeTC = new System.Windows.Forms.RadioButton();
+            this.rbVPModeESD = new System.Windows.Forms.RadioButton();
+            this.lVP2 = new System.Windows.Forms.Label();
+            this.btnVPCompare = new System.Windows.Forms.Button();
+            this.btnVPPrefSet = new System.Windows.Forms.Button();
+            this.btnVGet = new System.Windows.Forms.Button();
+            this.btnVPFactory = new System.Windows.Forms.Button();
+            this.lVP1 = new System.Windows.Forms.Label();
+            this.cbVPRelay = new System.Windows.Forms.ComboBox();
+            this.lVP7 = new System.Windows.Forms.Label();
+            this.cbxVPPin = new System.Windows.Forms.CheckBox();
+            this.lVP6 = new System.Windows.Forms.Label();
+            this.cbVPPinRetry = new System.Windows.Forms.ComboBox();
+            this.cbVPDisplayLang = new System.Windows.Forms.ComboBox();
+            this.cbVPDefTest = new System.Windows.Forms.ComboBox();
+            this.lVP8 = new System.Windows.Forms.Label();
+            this.cbVPIDStart = new System.Windows.Forms.ComboBox();
+            this.lVP5 = new System.Windows.Forms.Label();
+            this.cbVPIDLength = new System.Windows.Forms.ComboBox();
+            this.lVP4 = new System.Windows.Forms.Label();
+            this.lVP3 = new System.Windows.Forms.Label();
+            this.tabVU = new System.Windows.Forms.TabPage();
+            this.nudVUIDLength = new System.Windows.Forms.NumericUpDown();
+            this.cbxVULeadZeros = new System.Windows.Forms.CheckBox();
+            this.label37 = new System.Windows.Forms.Label();
+            this.tlpVU = new System.Windows.Forms.TableLayoutPanel();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.tabsVU = new System.Windows.Forms.TabControl();
+            this.tpVUU = new System.Windows.Forms.TabPage();
+            this.dgVUU = new System.Windows.Forms.DataGridView();
+            this.tpVUD = new System.Windows.Forms.TabPage();
+            this.dgVUD = new System.Windows.Forms.DataGridView();
+            this.tpVULog = new System.Windows.Forms.TabPage();
+            this.dgVULog = new System.Windows.Forms.DataGridView();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.lVUStatus = new System.Windows.Forms.Label();
+            this.btnVUUClear = new System.Windows.Forms.Button();
+            this.btnVUUCopy = new System.Windows.Forms.Button();
+            this.btnVUCancel = new System.Windows.Forms.Button();
+            this.tbVUIDFirst = new System.Windows.Forms.TextBox();
+            this.tbVUIDCount = new System.Windows.Forms.TextBox();
+            this.lVU5 = new System.Windows.Forms.Label();
+            this.lVU4 = new System.Windows.Forms.Label();
+            this.btnVUGetIDCount = new System.Windows.Forms.Button();
+            this.btnVUClearV5IDS = new System.Windows.Forms.Button();
+            this.btnVUUpload = new System.Windows.Forms.Button();
+            this.btnVUDownload = new System.Windows.Forms.Button();
+            this.btnVUListAdd = new System.Windows.Forms.Button();
+            this.lVU1 = new System.Windows.Forms.Label();
+            this.lVU3 = new System.Windows.Forms.Label();
+            this.lVU2 = new System.Windows.Forms.Label();
+            this.tabVT = new System.Windows.Forms.TabPage();
+            this.rbVTV5Extra = new System.Windows.Forms.RadioButton();
+            this.rbVTV5 = new System.Windows.Forms.RadioButton();
+            this.label18 = new System.Windows.Forms.Label();
+            this.btnVTCancel = new System.Windows.Forms.Button();
+            this.tlpVT = new System.Windows.Forms.TableLayoutPanel();
+            this.dgVT = new System.Windows.Forms.DataGridView();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.lVTStatus = new System.Windows.Forms.Label();
+            this.btnVTClearLog = new System.Windows.Forms.Button();
+            this.btnVTCopy = new System.Windows.Forms.Button();
+            this.cbxVDelTXs = new System.Windows.Forms.CheckBox();
+            this.btnVTGetCount = new System.Windows.Forms.Button();
+            this.btnVTGet = new System.Windows.Forms.Button();
+            this.btnVTClear = new System.Windows.Forms.Button();
+            this.btnVTSave = new System.Windows.Forms.Button();
+            this.lVT1 = new System.Windows.Forms.Label();
+            this.tabsMain = new System.Windows.Forms.TabControl();
+            this.tabLORBELIX = new System.Windows.Forms.TabPage();
+            this.tabV5 = new System.Windows.Forms.TabPage();
+            this.tabFactory = new System.Windows.Forms.TabPage();
+            this.lPFStatus = new System.Windows.Forms.Label();
+            this.nudTimerRelay = new System.Windows.Forms.NumericUpDown();
+            this.label51 = new System.Windows.Forms.Label();
+            this.nudBuzzVol = new System.Windows.Forms.NumericUpDown();
+            this.panel8 = new System.Windows.Forms.Panel();
+            this.label43 = new System.Windows.Forms.Label();
+            this.dgPF = new System.Windows.Forms.DataGridView();
+            this.btnFCopySetupReceipt = new System.Windows.Forms.Button();
+            this.label44 = new System.Windows.Forms.Label();
+            this.label47 = new System.Windows.Forms.Label();
+            this.panel10 = new System.Windows.Forms.Panel();
+            this.pbPFImageScan = new System.Windows.Forms.PictureBox();
+            this.btnPFImageScanDown = new System.Windows.Forms.Button();
+            this.lPFScanImageType = new System.Windows.Forms.Label();
+            this.btnPFImageScanUp = new System.Windows.Forms.Button();
+            this.label52 = new System.Windows.Forms.Label();
+            this.cbxFDebug = new System.Windows.Forms.CheckBox();
+            this.lFTimeZoneThis = new System.Windows.Forms.Label();
+            this.cbxFSN = new System.Windows.Forms.CheckBox();
+            this.label49 = new System.Windows.Forms.Label();
+            this.cbxFBarcode = new System.Windows.Forms.CheckBox();
+            this.label53 = new System.Windows.Forms.Label();
+            this.cbxFIDUploadTest = new System.Windows.Forms.CheckBox();
+            this.label69 = new System.Windows.Forms.Label();
+            this.cbxFNetServices = new System.Windows.Forms.CheckBox();
+            this.label54 = new System.Windows.Forms.Label();
+            this.cbxFUnknownIDs = new System.Windows.Forms.CheckBox();
+            this.label61 = new System.Windows.Forms.Label();
+            this.cbxFKeypad = new System.Windows.Forms.CheckBox();
+            this.label71 = new System.Windows.Forms.Label();
+            this.cbFLFH = new System.Windows.Forms.ComboBox();
+            this.label78 = new System.Windows.Forms.Label();
+            this.label55 = new System.Windows.Forms.Label();
+            this.label48 = new System.Windows.Forms.Label();
+            this.label56 = new System.Windows.Forms.Label();
+            this.label50 = new System.Windows.Forms.Label();
+            this.cbFLFL = new System.Windows.Forms.ComboBox();
+            this.label76 = new System.Windows.Forms.Label();
+            this.cbFLWL = new System.Windows.Forms.ComboBox();
+            this.label77 = new System.Windows.Forms.Label();
+            this.cbFLWH = new System.Windows.Forms.ComboBox();
+            this.cbFDefaultTest = new System.Windows.Forms.ComboBox();
+            this.label57 = new System.Windows.Forms.Label();
+            this.label79 = new System.Windows.Forms.Label();
+            this.label58 = new System.Windows.Forms.Label();
+            this.label80 = new System.Windows.Forms.Label();
+            this.cbFDefaultTestNoLogin = new System.Windows.Forms.ComboBox();
+            this.bntPFCancel = new System.Windows.Forms.Button();
+            this.cbFIDUploadCount = new System.Windows.Forms.ComboBox();
+            this.btnFReset = new System.Windows.Forms.Button();
+            this.btnSetSN = new System.Windows.Forms.Button();
+            this.btnFRunSetup = new System.Windows.Forms.Button();
+            this.cbFOpMode = new System.Windows.Forms.ComboBox();
+            this.cbFTimeZone = new System.Windows.Forms.ComboBox();
+            this.ucdFmfgDate = new ucDate();
+            this.btnIPAdd = new System.Windows.Forms.Button();
+            this.btnIPDelete = new System.Windows.Forms.Button();
+            this.btnIPCopy = new System.Windows.Forms.Button();
+            this.btnIPImport = new System.Windows.Forms.Button();
+            this.nudNetTimeout = new System.Windows.Forms.NumericUpDown();
+            this.label2 = new System.Windows.Forms.Label();
+            this.TimerTOD = new System.Windows.Forms.Timer(this.components);
+            this.label35 = new System.Windows.Forms.Label();
+            this.btnIPLocate = new System.Windows.Forms.Button();
+            this.usersBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.dataSet1 = new BrinoBex.DataSet1();
+            this.tlpIPs = new System.Windows.Forms.TableLayoutPanel();
+            this.ips = new BrinoBex.ucIPs();
+            this.pnlLeftControls = new System.Windows.Forms.Panel();
+            this.label65 = new System.Windows.Forms.Label();
+            this.lIP = new System.Windows.Forms.Label();
+            this.bntIPSearchMAC = new System.Windows.Forms.Button();
+            this.cbxPPTouchDisable = new System.Windows.Forms.CheckBox();
+            this.label34 = new System.Windows.Forms.Label();
+            this.tabsLORBELIX.SuspendLayout();
+            this.tabPStatus.SuspendLayout();
+            this.panel13.SuspendLayout();
+            this.tabsPS.SuspendLayout();
+            this.tpPSS.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPSS)).BeginInit();
+            this.tpPSI.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPSI)).BeginInit();
+            this.tpPSLog.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPSLog)).BeginInit();
+            this.pnlbot.SuspendLayout();
+            this.tabPPreferences.SuspendLayout();
+            this.tlpPPMain.SuspendLayout();
+            this.tableLayoutPanel4.SuspendLayout();
+            this.tabsPP.SuspendLayout();
+            this.tpPPEsdTest.SuspendLayout();
+            this.tpPPIDBadge.SuspendLayout();
+            this.cbxPPpnlUnknown.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pbPPImageScan)).BeginInit();
+            this.tpPPSys.SuspendLayout();
+            this.tpPPDewPoint.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPPRH)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPPTemp)).BeginInit();
+            this.tpPPDt.SuspendLayout();
+            this.pnlPPHoursOfOperation.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPHours)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPPTimeBias)).BeginInit();
+            this.tpPPLang.SuspendLayout();
+            this.tpPPLog.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPP)).BeginInit();
+            this.panel15.SuspendLayout();
+            this.panel16.SuspendLayout();
+            this.tlpPPOpMode.SuspendLayout();
+            this.pnlTC.SuspendLayout();
+            this.pnlAC.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.tabPTransactions.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPTTotal)).BeginInit();
+            this.tabsPT.SuspendLayout();
+            this.tpPTDownload.SuspendLayout();
+            this.tlpPTDownload.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPTD)).BeginInit();
+            this.pnlPTDownloadBot.SuspendLayout();
+            this.tpPTLog.SuspendLayout();
+            this.tlpPTLog.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPTLog)).BeginInit();
+            this.pnlPTLogBot.SuspendLayout();
+            this.tabPImages.SuspendLayout();
+            this.tabsPI.SuspendLayout();
+            this.tabPage8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPIS)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbImageScanBio)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbImageScanProx)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbImageScanCustom)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbImageScanBarCode)).BeginInit();
+            this.tabPage9.SuspendLayout();
+            this.tableLayoutPanel3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPFW)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbWristPrompt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbFootPrompt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbLeftPass)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbRightPass)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbWristNoTest)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbLeftFail)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbWristFail)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbRightFail)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbWristPass)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbLeftNoTest)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbRightNoTest)).BeginInit();
+            this.tabPage10.SuspendLayout();
+            this.tabsPSCaps.SuspendLayout();
+            this.tpPSCapImageList.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPSCapsList)).BeginInit();
+            this.tpPSCapLog.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPSCapsLog)).BeginInit();
+            this.tabPUserList.SuspendLayout();
+            this.pnlPUUpload.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPPIDLength)).BeginInit();
+            this.tlpPUU.SuspendLayout();
+            this.tabsPU.SuspendLayout();
+            this.tabPUU.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPUU)).BeginInit();
+            this.tabPUD.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPUD)).BeginInit();
+            this.tabPULog.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPULog)).BeginInit();
+            this.pnlBotPU.SuspendLayout();
+            this.tabPLogs.SuspendLayout();
+            this.tlpPLogs.SuspendLayout();
+            this.panel7.SuspendLayout();
+            this.tabsPL.SuspendLayout();
+            this.tpPLBC.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPLBC)).BeginInit();
+            this.tpPLHID.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPLHID)).BeginInit();
+            this.tpPLSys.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPLSys)).BeginInit();
+            this.tpPLXi.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPLCom)).BeginInit();
+            this.tpPLV5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPLV5)).BeginInit();
+            this.tpPLNet.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPLNet)).BeginInit();
+            this.tabsV5.SuspendLayout();
+            this.tabVS.SuspendLayout();
+            this.tlpVS.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgVS)).BeginInit();
+            this.panel6.SuspendLayout();
+            this.tabVP.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgVP)).BeginInit();
+            this.panel2.SuspendLayout();
+            this.tabVU.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudVUIDLength)).BeginInit();
+            this.tlpVU.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.tabsVU.SuspendLayout();
+            this.tpVUU.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgVUU)).BeginInit();
+            this.tpVUD.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgVUD)).BeginInit();
+            this.tpVULog.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgVULog)).BeginInit();
+            this.panel4.SuspendLayout();
+            this.tabVT.SuspendLayout();
+            this.tlpVT.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgVT)).BeginInit();
+            this.panel5.SuspendLayout();
+            this.tabsMain.SuspendLayout();
+            this.tabLORBELIX.SuspendLayout();
+            this.tabV5.SuspendLayout();
+            this.tabFactory.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudTimerRelay)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudBuzzVol)).BeginInit();
+            this.panel8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgPF)).BeginInit();
+            this.panel10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pbPFImageScan)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudNetTimeout)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.usersBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataSet1)).BeginInit();
+            this.tlpIPs.SuspendLayout();
+            this.pnlLeftControls.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tabsLORBELIX
+            // 
+            this.tabsLORBELIX.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.tabsLORBELIX.Controls.Add(this.tabPStatus);
+            this.tabsLORBELIX.Controls.Add(this.tabPPreferences);
+            this.tabsLORBELIX.Controls.Add(this.tabPTransactions);
+            this.tabsLORBELIX.Controls.Add(this.tabPImages);
+            this.tabsLORBELIX.Controls.Add(this.tabPUserList);
+            this.tabsLORBELIX.Controls.Add(this.tabPLogs);
+            this.tabsLORBELIX.ItemSize = new System.Drawing.Size(130, 28);
+            this.tabsLORBELIX.Location = new System.Drawing.Point(0, 5);
+            this.tabsLORBELIX.Margin = new System.Windows.Forms.Padding(0);
+            this.tabsLORBELIX.Name = "tabsLORBELIX";
+            this.tabsLORBELIX.Padding = new System.Drawing.Point(0, 0);
+            this.tabsLORBELIX.SelectedIndex = 0;
+            this.tabsLORBELIX.Size = new System.Drawing.Size(1119, 785);
+            this.tabsLORBELIX.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
+            this.tabsLORBELIX.TabIndex = 0;
+            this.tabsLORBELIX.SelectedIndexChanged += new System.EventHandler(this.tabsLORBELIX_SelectedIndexChanged);
+            // 
+            // tabPStatus
+            // 
+            this.tabPStatus.BackColor = System.Drawing.Color.GhostWhite;
+            this.tabPStatus.Controls.Add(this.panel13);
+            this.tabPStatus.Controls.Add(this.pnlbot);
+            this.tabPStatus.Controls.Add(this.btnPSCancel);
+            this.tabPStatus.Controls.Add(this.btnPSUpdate);
+            this.tabPStatus.Controls.Add(this.btnPSRestart);
+            this.tabPStatus.Controls.Add(this.btnPSShutdown);
+            this.tabPStatus.Controls.Add(this.btnPSEnable);
+            this.tabPStatus.Controls.Add(this.btnPSDisable);
+            this.tabPStatus.Controls.Add(this.btnPSSetTime);
+            this.tabPStatus.Controls.Add(this.btnPSGet);
+            this.tabPStatus.Controls.Add(this.lPS1);
+            this.tabPStatus.Controls.Add(this.lPS2);
+            this.tabPStatus.Controls.Add(this.lPS3);
+            this.tabPStatus.Controls.Add(this.lPS4);
+            this.tabPStatus.ForeColor = System.Drawing.Color.Black;
+            this.tabPStatus.Location = new System.Drawing.Point(4, 32);
+            this.tabPStatus.Name = "tabPStatus";
+            this.tabPStatus.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPStatus.Size = new System.Drawing.Size(1111, 749);
+            this.tabPStatus.TabIndex = 3;
+            this.tabPStatus.Text = "Status";
+            // 
+            // panel13
+            // 
+            this.panel13.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel13.Controls.Add(this.tabsPS);
+            this.panel13.Location = new System.Drawing.Point(236, 10);
+            this.panel13.Name = "panel13";
+            this.panel13.Size = new System.Drawing.Size(869, 701);
+            this.panel13.TabIndex = 56;
+            // 
+            // tabsPS
+            // 
+            this.tabsPS.Controls.Add(this.tpPSS);
+            this.tabsPS.Controls.Add(this.tpPSI);
+            this.tabsPS.Controls.Add(this.tpPSLog);
+            this.tabsPS.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabsPS.ItemSize = new System.Drawing.Size(120, 28);
+            this.tabsPS.Location = new System.Drawing.Point(0, 0);
+            this.tabsPS.Margin = new System.Windows.Forms.Padding(0);
+            this.tabsPS.Name = "tabsPS";
+            this.tabsPS.Padding = new System.Drawing.Point(0, 0);
+            this.tabsPS.SelectedIndex = 0;
+            this.tabsPS.Size = new System.Drawing.Size(869, 701);
+            this.tabsPS.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
+            this.tabsPS.TabIndex = 1;
+            // 
+            // tpPSS
+            // 
+            this.tpPSS.BackColor = System.Drawing.Color.White;
+            this.tpPSS.Controls.Add(this.dgPSS);
+            this.tpPSS.Location = new System.Drawing.Point(4, 32);
+            this.tpPSS.Margin = new System.Windows.Forms.Padding(0);
+            this.tpPSS.Name = "tpPSS";
+            this.tpPSS.Size = new System.Drawing.Size(861, 665);
+            this.tpPSS.TabIndex = 2;
+            this.tpPSS.Text = "Status";
+            // 
+            // dgPSS
+            // 
+            this.dgPSS.AllowUserToAddRows = false;
+            this.dgPSS.AllowUserToDeleteRows = false;
+            this.dgPSS.BackgroundColor = System.Drawing.Color.GhostWhite;
+            this.dgPSS.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dgPSS.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgPSS.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgPSS.Location = new System.Drawing.Point(0, 0);
+            this.dgPSS.Margin = new System.Windows.Forms.Padding(0);
+            this.dgPSS.Name = "dgPSS";
+            this.dgPSS.ReadOnly = true;
+            this.dgPSS.Size = new System.Drawing.Size(861, 665);
+            this.dgPSS.TabIndex = 1;
+            this.dgPSS.TabStop = false;
+            this.dgPSS.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgPSS_CellClick);
+            this.dgPSS.MouseEnter += new System.EventHandler(this.dg_MouseEnter);
+            // 
+            // tpPSI
+            // 
+            this.tpPSI.BackColor = System.Drawing.Color.White;
+            this.tpPSI.Controls.Add(this.dgPSI);
+            this.tpPSI.Location = new System.Drawing.Point(4, 32);
+            this.tpPSI.Margin = new System.Windows.Forms.Padding(0);
+            this.tpPSI.Name = "tpPSI";
+            this.tpPSI.Size = new System.Drawing.Size(861, 665);
+            this.tpPSI.TabIndex = 0;
+            this.tpPSI.Text = "System Info";
+            // 
+            // dgPSI
+            // 
+            this.dgPSI.AllowUserToAddRows = false;
+            this.dgPSI.AllowUserToDeleteRows = false;
+            this.dgPSI.BackgroundColor = System.Drawing.Color.GhostWhite;
+            this.dgPSI.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dgPSI.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgPSI.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgPSI.Location = new System.Drawing.Point(0, 0);
+            this.dgPSI.Margin = new System.Windows.Forms.Padding(0);
+            this.dgPSI.Name = "dgPSI";
+            this.dgPSI.ReadOnly = true;
+            this.dgPSI.Size = new System.Drawing.Size(861, 665);
+            this.dgPSI.TabIndex = 0;
+            this.dgPSI.TabStop = false;
+            this.dgPSI.MouseEnter += new System.EventHandler(this.dg_MouseEnter);
+            // 
+            // tpPSLog
+            // 
+            this.tpPSLog.BackColor = System.Drawing.Color.White;
+            this.tpPSLog.Controls.Add(this.dgPSLog);
+            this.tpPSLog.Location = new System.Drawing.Point(4, 32);
+            this.tpPSLog.Name = "tpPSLog";
+            this.tpPSLog.Padding = new System.Windows.Forms.Padding(3);
+            this.tpPSLog.Size = new System.Drawing.Size(861, 665);
+            this.tpPSLog.TabIndex = 3;
+            this.tpPSLog.Text = "Log";
+            // 
+            // dgPSLog
+            // 
+            this.dgPSLog.AllowUserToAddRows = false;
+            this.dgPSLog.AllowUserToDeleteRows = false;
+            this.dgPSLog.BackgroundColor = System.Drawing.Color.GhostWhite;
+            this.dgPSLog.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dgPSLog.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgPSLog.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgPSLog.Location = new System.Drawing.Point(3, 3);
+            this.dgPSLog.Margin = new System.Windows.Forms.Padding(0);
+            this.dgPSLog.Name = "dgPSLog";
+            this.dgPSLog.ReadOnly = true;
+            this.dgPSLog.Size = new System.Drawing.Size(855, 659);
+            this.dgPSLog.TabIndex = 0;
+            this.dgPSLog.TabStop = false;
+            // 
+            // pnlbot
+            // 
+            this.pnlbot.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlbot.BackColor = System.Drawing.Color.GhostWhite;
+            this.pnlbot.Controls.Add(this.lPSStatus);
+            this.pnlbot.Controls.Add(this.btnPSClear);
+            this.pnlbot.Controls.Add(this.btnPSSaveAs);
+            this.pnlbot.Controls.Add(this.btnPSCopy);
+            this.pnlbot.Location = new System.Drawing.Point(244, 714);
+            this.pnlbot.Margin = new System.Windows.Forms.Padding(0);
+            this.pnlbot.Name = "pnlbot";
+            this.pnlbot.Size = new System.Drawing.Size(861, 28);
+            this.pnlbot.TabIndex = 59;
+            // 
+            // lPSStatus
+            // 
+            this.lPSStatus.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lPSStatus.Location = new System.Drawing.Point(0, 0);
+            this.lPSStatus.Margin = new System.Windows.Forms.Padding(0);
+            this.lPSStatus.Name = "lPSStatus";
+            this.lPSStatus.Size = new System.Drawing.Size(539, 28);
+            this.lPSStatus.TabIndex = 43;
+            this.lPSStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // btnPSClear
+            // 
+            this.btnPSClear.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnPSClear.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPSClear.Location = new System.Drawing.Point(791, 0);
+            this.btnPSClear.Margin = new System.Windows.Forms.Padding(0);
+            this.btnPSClear.Name = "btnPSClear";
+            this.btnPSClear.Size = new System.Drawing.Size(70, 28);
+            this.btnPSClear.TabIndex = 3;
+            this.btnPSClear.Text = "Clear";
+            this.btnPSClear.UseVisualStyleBackColor = true;
+            this.btnPSClear.Click += new System.EventHandler(this.btnPSSClear_Click);
+            // 
+            // btnPSSaveAs
+            // 
+            this.btnPSSaveAs.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnPSSaveAs.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPSSaveAs.Location = new System.Drawing.Point(584, 0);
+            this.btnPSSaveAs.Margin = new System.Windows.Forms.Padding(0);
+            this.btnPSSaveAs.Name = "btnPSSaveAs";
+            this.btnPSSaveAs.Size = new System.Drawing.Size(95, 28);
+            this.btnPSSaveAs.TabIndex = 4;
+            this.btnPSSaveAs.TabStop = false;
+            this.btnPSSaveAs.Text = "Save As...";
+            this.btnPSSaveAs.UseVisualStyleBackColor = true;
+            this.btnPSSaveAs.Click += new System.EventHandler(this.btnPSSaveAs_Click);
+            // 
+            // btnPSCopy
+            // 
+            this.btnPSCopy.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnPSCopy.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPSCopy.Location = new System.Drawing.Point(717, 0);
+            this.btnPSCopy.Margin = new System.Windows.Forms.Padding(0);
+            this.btnPSCopy.Name = "btnPSCopy";
+            this.btnPSCopy.Size = new System.Drawing.Size(70, 28);
+            this.btnPSCopy.TabIndex = 4;
+            this.btnPSCopy.TabStop = false;
+            this.btnPSCopy.Text = "Copy";
+            this.btnPSCopy.UseVisualStyleBackColor = true;
+            this.btnPSCopy.Click += new System.EventHandler(this.btnPSSCopy_Click);
+            // 
+            // btnPSCancel
+            // 
+            this.btnPSCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnPSCancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPSCancel.Location = new System.Drawing.Point(10, 697);
+            this.btnPSCancel.Name = "btnPSCancel";
+            this.btnPSCancel.Size = new System.Drawing.Size(220, 40);
+            this.btnPSCancel.TabIndex = 55;
+            this.btnPSCancel.Text = "Cancel";
+            this.btnPSCancel.UseVisualStyleBackColor = true;
+            this.btnPSCancel.Visible = false;
+            this.btnPSCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // btnPSUpdate
+            // 
+            this.btnPSUpdate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPSUpdate.Location = new System.Drawing.Point(10, 251);
+            this.btnPSUpdate.Name = "btnPSUpdate";
+            this.btnPSUpdate.Size = new System.Drawing.Size(220, 26);
+            this.btnPSUpdate.TabIndex = 11;
+            this.btnPSUpdate.Text = "Update";
+            this.btnPSUpdate.UseVisualStyleBackColor = true;
+            this.btnPSUpdate.Click += new System.EventHandler(this.btnPSUpdate_Click);
+            // 
+            // btnPSRestart
+            // 
+            this.btnPSRestart.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPSRestart.Location = new System.Drawing.Point(122, 160);
+            this.btnPSRestart.Name = "btnPSRestart";
+            this.btnPSRestart.Size = new System.Drawing.Size(108, 27);
+            this.btnPSRestart.TabIndex = 2;
+            this.btnPSRestart.TabStop = false;
+            this.btnPSRestart.Text = "Restart";
+            this.btnPSRestart.UseVisualStyleBackColor = true;
+            this.btnPSRestart.Click += new System.EventHandler(this.btnPSRestart_Click);
+            // 
+            // btnPSShutdown
+            // 
+            this.btnPSShutdown.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPSShutdown.Location = new System.Drawing.Point(122, 190);
+            this.btnPSShutdown.Name = "btnPSShutdown";
+            this.btnPSShutdown.Size = new System.Drawing.Size(108, 27);
+            this.btnPSShutdown.TabIndex = 2;
+            this.btnPSShutdown.TabStop = false;
+            this.btnPSShutdown.Text = "Shutdown";
+            this.btnPSShutdown.UseVisualStyleBackColor = true;
+            this.btnPSShutdown.Click += new System.EventHandler(this.btnPSShutdown_Click);
+            // 
+            // btnPSEnable
+            // 
+            this.btnPSEnable.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPSEnable.Location = new System.Drawing.Point(10, 190);
+            this.btnPSEnable.Name = "btnPSEnable";
+            this.btnPSEnable.Size = new System.Drawing.Size(108, 27);
+            this.btnPSEnable.TabIndex = 2;
+            this.btnPSEnable.TabStop = false;
+            this.btnPSEnable.Text = "Enable";
+            this.btnPSEnable.UseVisualStyleBackColor = true;
+            this.btnPSEnable.Click += new System.EventHandler(this.btnPSEnable_Click);
+            // 
+            // btnPSDisable
+            // 
+            this.btnPSDisable.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPSDisable.Location = new System.Drawing.Point(10, 160);
+            this.btnPSDisable.Name = "btnPSDisable";
+            this.btnPSDisable.Size = new System.Drawing.Size(108, 27);
+            this.btnPSDisable.TabIndex = 2;
+            this.btnPSDisable.TabStop = false;
+            this.btnPSDisable.Text = "Disable";
+            this.btnPSDisable.UseVisualStyleBackColor = true;
+            this.btnPSDisable.Click += new System.EventHandler(this.btnPSDisable_Click);
+            // 
+            // btnPSSetTime
+            // 
+            this.btnPSSetTime.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPSSetTime.Location = new System.Drawing.Point(10, 98);
+            this.btnPSSetTime.Name = "btnPSSetTime";
+            this.btnPSSetTime.Size = new System.Drawing.Size(220, 27);
+            this.btnPSSetTime.TabIndex = 2;
+            this.btnPSSetTime.TabStop = false;
+            this.btnPSSetTime.Text = "Set Time on LORBELIX";
+            this.btnPSSetTime.UseVisualStyleBackColor = true;
+            this.btnPSSetTime.Click += new System.EventHandler(this.btnPSSetTime_Click);
+            // 
+            // btnPSGet
+            // 
+            this.btnPSGet.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPSGet.Location = new System.Drawing.Point(10, 38);
+            this.btnPSGet.Name = "btnPSGet";
+            this.btnPSGet.Size = new System.Drawing.Size(220, 27);
+            this.btnPSGet.TabIndex = 2;
+            this.btnPSGet.TabStop = false;
+            this.btnPSGet.Text = "Get Status";
+            this.btnPSGet.UseVisualStyleBackColor = true;
+            this.btnPSGet.Click += new System.EventHandler(this.btnPSGet_Click);
+            // 
+            // lPS1
+            // 
+            this.lPS1.BackColor = System.Drawing.Color.Lavender;
+            this.lPS1.Location = new System.Drawing.Point(10, 10);
+            this.lPS1.Name = "lPS1";
+            this.lPS1.Padding = new System.Windows.Forms.Padding(0, 5, 0, 0);
+            this.lPS1.Size = new System.Drawing.Size(220, 55);
+            this.lPS1.TabIndex = 41;
+            this.lPS1.Text = "LORBELIX Status";
+            this.lPS1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // lPS2
+            // 
+            this.lPS2.BackColor = System.Drawing.Color.Lavender;
+            this.lPS2.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.lPS2.Location = new System.Drawing.Point(10, 70);
+            this.lPS2.Name = "lPS2";
+            this.lPS2.Padding = new System.Windows.Forms.Padding(0, 5, 0, 0);
+            this.lPS2.Size = new System.Drawing.Size(220, 55);
+            this.lPS2.TabIndex = 41;
+            this.lPS2.Text = "Time";
+            this.lPS2.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // lPS3
+            // 
+            this.lPS3.BackColor = System.Drawing.Color.Lavender;
+            this.lPS3.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.lPS3.Location = new System.Drawing.Point(10, 133);
+            this.lPS3.Name = "lPS3";
+            this.lPS3.Padding = new System.Windows.Forms.Padding(0, 5, 0, 0);
+            this.lPS3.Size = new System.Drawing.Size(220, 84);
+            this.lPS3.TabIndex = 41;
+            this.lPS3.Text = "Operational State";
+            this.lPS3.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // lPS4
+            // 
+            this.lPS4.BackColor = System.Drawing.Color.Lavender;
+            this.lPS4.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.lPS4.Location = new System.Drawing.Point(10, 222);
+            this.lPS4.Name = "lPS4";
+            this.lPS4.Padding = new System.Windows.Forms.Padding(0, 5, 0, 0);
+            this.lPS4.Size = new System.Drawing.Size(220, 55);
+            this.lPS4.TabIndex = 41;
+            this.lPS4.Text = "LORBELIX Program Update";
+            this.lPS4.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // tabPPreferences
+            // 
+            this.tabPPreferences.BackColor = System.Drawing.Color.GhostWhite;
+            this.tabPPreferences.Controls.Add(this.tlpPPMain);
+            this.tabPPreferences.Location = new System.Drawing.Point(4, 32);
+            this.tabPPreferences.Name = "tabPPreferences";
+            this.tabPPreferences.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPPreferences.Size = new System.Drawing.Size(1111, 749);
+            this.tabPPreferences.TabIndex = 0;
+            this.tabPPreferences.Text = "Preferences";
+            // 
+            // tlpPPMain
+            // 
+            this.tlpPPMain.ColumnCount = 3;
+            this.tlpPPMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 225F));
+            this.tlpPPMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 10F));
+            this.tlpPPMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpPPMain.Controls.Add(this.tableLayoutPanel4, 2, 0);
+            this.tlpPPMain.Controls.Add(this.panel15, 0, 0);
+            this.tlpPPMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpPPMain.Location = new System.Drawing.Point(3, 3);
+            this.tlpPPMain.Margin = new System.Windows.Forms.Padding(0);
+            this.tlpPPMain.Name = "tlpPPMain";
+            this.tlpPPMain.RowCount = 1;
+            this.tlpPPMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpPPMain.Size = new System.Drawing.Size(1105, 743);
+            this.tlpPPMain.TabIndex = 63;
+            // 
+            // tableLayoutPanel4
+            // 
+            this.tableLayoutPanel4.ColumnCount = 1;
+            this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel4.Controls.Add(this.lPPStatus, 0, 1);
+            this.tableLayoutPanel4.Controls.Add(this.tabsPP, 0, 0);
+            this.tableLayoutPanel4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel4.Location = new System.Drawing.Point(235, 0);
+            this.tableLayoutPanel4.Margin = new System.Windows.Forms.Padding(0);
+            this.tableLayoutPanel4.Name = "tableLayoutPanel4";
+            this.tableLayoutPanel4.RowCount = 2;
+            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tableLayoutPanel4.Size = new System.Drawing.Size(870, 743);
+            this.tableLayoutPanel4.TabIndex = 62;
+            // 
+            // lPPStatus
+            // 
+            this.lPPStatus.AutoSize = true;
+            this.lPPStatus.BackColor = System.Drawing.Color.White;
+            this.lPPStatus.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lPPStatus.Location = new System.Drawing.Point(0, 713);
+            this.lPPStatus.Margin = new System.Windows.Forms.Padding(0);
+            this.lPPStatus.Name = "lPPStatus";
+            this.lPPStatus.Size = new System.Drawing.Size(870, 30);
+            this.lPPStatus.TabIndex = 61;
+            // 
+            // tabsPP
+            // 
+            this.tabsPP.Controls.Add(this.tpPPEsdTest);
+            this.tabsPP.Controls.Add(this.tpPPIDBadge);
+            this.tabsPP.Controls.Add(this.tpPPSys);
+            this.tabsPP.Controls.Add(this.tpPPDewPoint);
+            this.tabsPP.Controls.Add(this.tpPPDt);
+            this.tabsPP.Controls.Add(this.tpPPLang);
+            this.tabsPP.Controls.Add(this.tpPPLog);
+            this.tabsPP.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabsPP.ItemSize = new System.Drawing.Size(110, 28);
+            InitializeComponentProPrefs();
+            InitializeComponentProPrefsTransactions();
+            InitializeComponentProImagesUsers();
+            InitializeComponentProLogsV5();
+            InitializeComponentFactoryIPs();
         }
     }
 }

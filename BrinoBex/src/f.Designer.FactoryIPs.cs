@@ -18,7 +18,7 @@ namespace BrinoBex
         /// <summary>
         /// Ends every control's layout suspension and initialization, so it must run last.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeComponentFactoryIPs()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(f));
             this.label18.Location = new Point(12, 122);

@@ -15,7 +15,7 @@ namespace BrinoBex
         /// <summary>
         /// Contains code to initializ the app's Form using .Net Designer methods
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeComponentProImagesUsers()
         {
             System.ComponentModel.ComponentResourceManager resources =
                 new System.ComponentModel.ComponentResourceManager(typeof(f));

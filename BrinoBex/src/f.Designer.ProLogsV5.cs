@@ -8,7 +8,7 @@ namespace BrinoBex    {
         /// <summary>
         /// Only sets properties and wiring, so every control must already exist.
         /// </summary>
-        private void InitializeComponentPart5() { 
+        private void InitializeComponentProLogsV5() { 
             tlpPLogs.RowStyles.Add( new RowStyle( SizeType.Percent,100)); 
             tlpPLogs.RowStyles.Add( new RowStyle( SizeType.Absolute,28)); 
             tlpPLogs.RowStyles.Add( new RowStyle( SizeType.Absolute,20)); 

@@ -6,7 +6,7 @@ namespace BrinoBex
 {
     public partial class f : Form
     {
-        private void InitializeComponentPart3()
+        private void InitializeComponentProPrefsTransactions()
         {
             this.label6.Location = new System.Drawing.Point(10, 10);
             this.label6.Name = "label6";
