@@ -426,7 +426,7 @@ namespace BrinoBex
         {
             if (!ipsGetChecked(ipSelectMode.many)) { return; }
             btnFCopySetupReceipt.Visible = true;
-            cancelShow(lPFStatus, bntPFCancel);
+            cancelShow(lPFStatus, btnPFCancel);
             factoryGet();
             dtF.Clear();
             dgPFFormat();
@@ -448,7 +448,7 @@ namespace BrinoBex
                 dtF.AdddtFactorySetupRow(sip, "Setup Start", "", "");
                 stat(lPFStatus, "Setup " + sip);
                 // Cancel is checked once per terminal, before any of its settings are sent.
-                if (cancelClick(lPFStatus, bntPFCancel, "Setup Canceled")) { return; }
+                if (cancelClick(lPFStatus, btnPFCancel, "Setup Canceled")) { return; }
                 DateTime dtNow = DateTime.Now;
                 // The terminal clock is set from UTC plus the chosen zone. For example, 15:00 UTC
                 // with zone +2 sends 17:00 as "yyMMddHHmmss".
@@ -565,7 +565,7 @@ namespace BrinoBex
                 if (bResult) { bResult = sockSR(DradaRa.ccDataTypes.ipCMD.factorySetup, sip, portPro); }
                 dtF.AdddtFactorySetupRow(sip, "Setup End", "", "");
             }
-            cancelEnd(lPFStatus, bntPFCancel);
+            cancelEnd(lPFStatus, btnPFCancel);
             lPFStatus.Text = "Setup Log";
         }
 

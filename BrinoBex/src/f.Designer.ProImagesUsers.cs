@@ -1223,7 +1223,7 @@ namespace BrinoBex
             // pnlBotPU
             // 
             this.pnlBotPU.Controls.Add(this.lPUStatus);
-            this.pnlBotPU.Controls.Add(this.bntPUClear);
+            this.pnlBotPU.Controls.Add(this.btnPUClearDG);
             this.pnlBotPU.Controls.Add(this.btnPUCopy);
             this.pnlBotPU.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlBotPU.Location = new Point(0, 708);
@@ -1245,18 +1245,18 @@ namespace BrinoBex
             this.lPUStatus.TabIndex = 42;
             this.lPUStatus.TextAlign = ContentAlignment.MiddleLeft;
             // 
-            // bntPUClear
+            // btnPUClearDG
             // 
-            this.bntPUClear.Anchor =
+            this.btnPUClearDG.Anchor =
                 ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top |
                                                       System.Windows.Forms.AnchorStyles.Right)));
-            this.bntPUClear.Location = new Point(794, 1);
-            this.bntPUClear.Name = "bntPUClear";
-            this.bntPUClear.Size = new Size(70, 28);
-            this.bntPUClear.TabIndex = 39;
-            this.bntPUClear.Text = "Clear";
-            this.bntPUClear.UseVisualStyleBackColor = true;
-            this.bntPUClear.Click += new EventHandler(this.btnPUClearDG_Click);
+            this.btnPUClearDG.Location = new Point(794, 1);
+            this.btnPUClearDG.Name = "btnPUClearDG";
+            this.btnPUClearDG.Size = new Size(70, 28);
+            this.btnPUClearDG.TabIndex = 39;
+            this.btnPUClearDG.Text = "Clear";
+            this.btnPUClearDG.UseVisualStyleBackColor = true;
+            this.btnPUClearDG.Click += new EventHandler(this.btnPUClearDG_Click);
             // 
             // btnPUCopy
             // 

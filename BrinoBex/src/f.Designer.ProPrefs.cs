@@ -308,7 +308,7 @@ namespace BrinoBex
             // tpPPIDBadge
             // 
             this.tpPPIDBadge.BackColor = System.Drawing.Color.White;
-            this.tpPPIDBadge.Controls.Add(this.cbxPPpnlUnknown);
+            this.tpPPIDBadge.Controls.Add(this.pnlPPUnknown);
             this.tpPPIDBadge.Controls.Add(this.tbPPAdminCode);
             this.tpPPIDBadge.Controls.Add(this.label23);
             this.tpPPIDBadge.Controls.Add(this.label24);
@@ -349,16 +349,16 @@ namespace BrinoBex
             this.tpPPIDBadge.TabIndex = 1;
             this.tpPPIDBadge.Text = "ID / Badge";
             // 
-            // cbxPPpnlUnknown
+            // pnlPPUnknown
             // 
-            this.cbxPPpnlUnknown.Controls.Add(this.label84);
-            this.cbxPPpnlUnknown.Controls.Add(this.rbPPUnknownShowID);
-            this.cbxPPpnlUnknown.Controls.Add(this.rbPPUnknownShowNothing);
-            this.cbxPPpnlUnknown.Controls.Add(this.rbPPUnknownShowUnknown);
-            this.cbxPPpnlUnknown.Location = new System.Drawing.Point(13, 448);
-            this.cbxPPpnlUnknown.Name = "cbxPPpnlUnknown";
-            this.cbxPPpnlUnknown.Size = new System.Drawing.Size(276, 108);
-            this.cbxPPpnlUnknown.TabIndex = 72;
+            this.pnlPPUnknown.Controls.Add(this.label84);
+            this.pnlPPUnknown.Controls.Add(this.rbPPUnknownShowID);
+            this.pnlPPUnknown.Controls.Add(this.rbPPUnknownShowNothing);
+            this.pnlPPUnknown.Controls.Add(this.rbPPUnknownShowUnknown);
+            this.pnlPPUnknown.Location = new System.Drawing.Point(13, 448);
+            this.pnlPPUnknown.Name = "pnlPPUnknown";
+            this.pnlPPUnknown.Size = new System.Drawing.Size(276, 108);
+            this.pnlPPUnknown.TabIndex = 72;
             // 
             // label84
             // 
@@ -793,7 +793,7 @@ namespace BrinoBex
             this.tpPPSys.Controls.Add(this.label29);
             this.tpPPSys.Controls.Add(this.label75);
             this.tpPPSys.Controls.Add(this.label40);
-            this.tpPPSys.Controls.Add(this.lPPLocationName);
+            this.tpPPSys.Controls.Add(this.tbPPLocationName);
             this.tpPPSys.Controls.Add(this.lPPL21);
             this.tpPPSys.Controls.Add(this.cbPPLogDays);
             this.tpPPSys.Controls.Add(this.label85);
@@ -993,13 +993,13 @@ namespace BrinoBex
             this.label40.Text = "Network Services";
             this.label40.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // lPPLocationName
+            // tbPPLocationName
             // 
-            this.lPPLocationName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lPPLocationName.Location = new System.Drawing.Point(13, 96);
-            this.lPPLocationName.Name = "lPPLocationName";
-            this.lPPLocationName.Size = new System.Drawing.Size(265, 30);
-            this.lPPLocationName.TabIndex = 39;
+            this.tbPPLocationName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.tbPPLocationName.Location = new System.Drawing.Point(13, 96);
+            this.tbPPLocationName.Name = "tbPPLocationName";
+            this.tbPPLocationName.Size = new System.Drawing.Size(265, 30);
+            this.tbPPLocationName.TabIndex = 39;
             // 
             // lPPL21
             // 

@@ -76,8 +76,8 @@ namespace BrinoBex
             this.tpPPDt.Controls.Add(this.label41);
             this.tpPPDt.Controls.Add(this.label22);
             this.tpPPDt.Controls.Add(this.label42);
-            this.tpPPDt.Controls.Add(this.tbPPNPTServer);
-            this.tpPPDt.Controls.Add(this.tbPPTimeFormat);
+            this.tpPPDt.Controls.Add(this.lPPNTPServer);
+            this.tpPPDt.Controls.Add(this.lPPTimeFormat);
             this.tpPPDt.Controls.Add(this.nudPPTimeBias);
             this.tpPPDt.Controls.Add(this.lPPTODCur);
             this.tpPPDt.Controls.Add(this.label63);
@@ -229,35 +229,35 @@ namespace BrinoBex
             this.label42.Text = "ddd dd-MM-yyyy  HH:mm:ss";
             this.label42.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // tbPPNPTServer
+            // lPPNTPServer
             // 
-            this.tbPPNPTServer.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.lPPNTPServer.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.tbPPNPTServer.BackColor = System.Drawing.Color.White;
-            this.tbPPNPTServer.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.tbPPNPTServer.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.tbPPNPTServer.Location = new System.Drawing.Point(288, 186);
-            this.tbPPNPTServer.Name = "tbPPNPTServer";
-            this.tbPPNPTServer.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.tbPPNPTServer.Size = new System.Drawing.Size(557, 22);
-            this.tbPPNPTServer.TabIndex = 68;
-            this.tbPPNPTServer.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.tbPPNPTServer.Click += new System.EventHandler(this.lNPTServer_Click);
+            this.lPPNTPServer.BackColor = System.Drawing.Color.White;
+            this.lPPNTPServer.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lPPNTPServer.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lPPNTPServer.Location = new System.Drawing.Point(288, 186);
+            this.lPPNTPServer.Name = "lPPNTPServer";
+            this.lPPNTPServer.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
+            this.lPPNTPServer.Size = new System.Drawing.Size(557, 22);
+            this.lPPNTPServer.TabIndex = 68;
+            this.lPPNTPServer.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lPPNTPServer.Click += new System.EventHandler(this.lPPNTPServer_Click);
             // 
-            // tbPPTimeFormat
+            // lPPTimeFormat
             // 
-            this.tbPPTimeFormat.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.lPPTimeFormat.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.tbPPTimeFormat.BackColor = System.Drawing.Color.White;
-            this.tbPPTimeFormat.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.tbPPTimeFormat.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.tbPPTimeFormat.Location = new System.Drawing.Point(288, 39);
-            this.tbPPTimeFormat.Name = "tbPPTimeFormat";
-            this.tbPPTimeFormat.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.tbPPTimeFormat.Size = new System.Drawing.Size(557, 22);
-            this.tbPPTimeFormat.TabIndex = 68;
-            this.tbPPTimeFormat.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.tbPPTimeFormat.Click += new System.EventHandler(this.tbPPTimeFormat_Click);
+            this.lPPTimeFormat.BackColor = System.Drawing.Color.White;
+            this.lPPTimeFormat.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lPPTimeFormat.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lPPTimeFormat.Location = new System.Drawing.Point(288, 39);
+            this.lPPTimeFormat.Name = "lPPTimeFormat";
+            this.lPPTimeFormat.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
+            this.lPPTimeFormat.Size = new System.Drawing.Size(557, 22);
+            this.lPPTimeFormat.TabIndex = 68;
+            this.lPPTimeFormat.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lPPTimeFormat.Click += new System.EventHandler(this.lPPTimeFormat_Click);
             // 
             // nudPPTimeBias
             // 

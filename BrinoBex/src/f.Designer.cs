@@ -73,7 +73,7 @@ namespace BrinoBex
             this.lPPL18 = new System.Windows.Forms.Label();
             this.lPPL19 = new System.Windows.Forms.Label();
             this.tpPPIDBadge = new System.Windows.Forms.TabPage();
-            this.cbxPPpnlUnknown = new System.Windows.Forms.Panel();
+            this.pnlPPUnknown = new System.Windows.Forms.Panel();
             this.label84 = new System.Windows.Forms.Label();
             this.rbPPUnknownShowID = new System.Windows.Forms.RadioButton();
             this.rbPPUnknownShowNothing = new System.Windows.Forms.RadioButton();
@@ -126,7 +126,7 @@ namespace BrinoBex
             this.label29 = new System.Windows.Forms.Label();
             this.label75 = new System.Windows.Forms.Label();
             this.label40 = new System.Windows.Forms.Label();
-            this.lPPLocationName = new System.Windows.Forms.TextBox();
+            this.tbPPLocationName = new System.Windows.Forms.TextBox();
             this.lPPL21 = new System.Windows.Forms.Label();
             this.cbPPLogDays = new System.Windows.Forms.ComboBox();
             this.label85 = new System.Windows.Forms.Label();
@@ -159,8 +159,8 @@ namespace BrinoBex
             this.label41 = new System.Windows.Forms.Label();
             this.label22 = new System.Windows.Forms.Label();
             this.label42 = new System.Windows.Forms.Label();
-            this.tbPPNPTServer = new System.Windows.Forms.Label();
-            this.tbPPTimeFormat = new System.Windows.Forms.Label();
+            this.lPPNTPServer = new System.Windows.Forms.Label();
+            this.lPPTimeFormat = new System.Windows.Forms.Label();
             this.nudPPTimeBias = new System.Windows.Forms.NumericUpDown();
             this.lPPTODCur = new System.Windows.Forms.Label();
             this.label63 = new System.Windows.Forms.Label();
@@ -332,7 +332,7 @@ namespace BrinoBex
             this.dgPULog = new System.Windows.Forms.DataGridView();
             this.pnlBotPU = new System.Windows.Forms.Panel();
             this.lPUStatus = new System.Windows.Forms.Label();
-            this.bntPUClear = new System.Windows.Forms.Button();
+            this.btnPUClearDG = new System.Windows.Forms.Button();
             this.btnPUCopy = new System.Windows.Forms.Button();
             this.btnPUCancel = new System.Windows.Forms.Button();
             this.btnPUCount = new System.Windows.Forms.Button();
@@ -507,7 +507,7 @@ namespace BrinoBex
             this.label58 = new System.Windows.Forms.Label();
             this.label80 = new System.Windows.Forms.Label();
             this.cbFDefaultTestNoLogin = new System.Windows.Forms.ComboBox();
-            this.bntPFCancel = new System.Windows.Forms.Button();
+            this.btnPFCancel = new System.Windows.Forms.Button();
             this.cbFIDUploadCount = new System.Windows.Forms.ComboBox();
             this.btnFReset = new System.Windows.Forms.Button();
             this.btnSetSN = new System.Windows.Forms.Button();
@@ -531,7 +531,7 @@ namespace BrinoBex
             this.pnlLeftControls = new System.Windows.Forms.Panel();
             this.label65 = new System.Windows.Forms.Label();
             this.lIP = new System.Windows.Forms.Label();
-            this.bntIPSearchMAC = new System.Windows.Forms.Button();
+            this.btnIPSearchMAC = new System.Windows.Forms.Button();
             this.cbxPPTouchDisable = new System.Windows.Forms.CheckBox();
             this.label34 = new System.Windows.Forms.Label();
             this.tabsLORBELIX.SuspendLayout();
@@ -551,7 +551,7 @@ namespace BrinoBex
             this.tabsPP.SuspendLayout();
             this.tpPPEsdTest.SuspendLayout();
             this.tpPPIDBadge.SuspendLayout();
-            this.cbxPPpnlUnknown.SuspendLayout();
+            this.pnlPPUnknown.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbPPImageScan)).BeginInit();
             this.tpPPSys.SuspendLayout();
             this.tpPPDewPoint.SuspendLayout();

@@ -144,7 +144,7 @@ namespace BrinoBex
 
             cbxPPHoursOfOperation.Checked = psx.hoursOfOperation;
             cbxPPNTP.Checked = psx.ntp;
-            tbPPNPTServer.Text = psx.ntpServer;
+            lPPNTPServer.Text = psx.ntpServer;
 
             dtPHours = g.opHoursDataTable(psx);
             dgPHours.DataSource = dtPHours;
@@ -272,7 +272,7 @@ namespace BrinoBex
 
         private void locNameEna()
         {
-            lPPLocationName.Enabled = cbxPPLocNameSet.Checked;
+            tbPPLocationName.Enabled = cbxPPLocNameSet.Checked;
         }
 
         #region "DataGrid Control"

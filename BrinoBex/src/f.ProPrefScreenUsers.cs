@@ -48,7 +48,7 @@ namespace BrinoBex
 			psx.esdOverride = cbxPPESDOverride.Checked;
 			psx.footPlate = cbxPPFootPlate.Checked;
 			psx.ntp = cbxPPNTP.Checked;
-			psx.ntpServer = tbPPNPTServer.Text;
+			psx.ntpServer = lPPNTPServer.Text;
 			psx.hoursOfOperation = cbxPPHoursOfOperation.Checked;
 			psx.hrDisable = "";
 			psx.hrEnable = "";
@@ -80,7 +80,7 @@ namespace BrinoBex
 			if (rbPPLangChineseSimplified.Checked) psx.language = ccPrefLORBELIXXi.languages.ChineseSimplified;
 			if (rbPPLangChineseTraditional.Checked) psx.language = ccPrefLORBELIXXi.languages.ChineseTraditional;
 			if (rbPPLangKorean.Checked) psx.language = ccPrefLORBELIXXi.languages.Korean;
-			psx.locationName = lPPLocationName.Text;
+			psx.locationName = tbPPLocationName.Text;
 			psx.pinRetry = g.toInt(cbPPPinRetry.Text);
 			psx.logDays = g.toInt(cbPPLogDays.Text);
 			psx.loginTestID = cbxPPLoginTestID.Checked;
@@ -112,7 +112,7 @@ namespace BrinoBex
 			psx.timeClockESDTest = cbxPPTimeClockESDTest.Checked;
 			psx.timeClockIn = cbxPPTimeClockIn.Checked;
 			psx.timeClockOut = cbxPPTimeClockOut.Checked;
-			psx.timeFormat = tbPPTimeFormat.Text;
+			psx.timeFormat = lPPTimeFormat.Text;
 			psx.timerLed = g.toInt(cbPPTimerLED.Text);
 			psx.timerRelay = cbPPTimerRelay.SelectedIndex;
 			psx.timerTest = g.toInt(cbPPTimerTest.Text);
@@ -171,7 +171,7 @@ namespace BrinoBex
 			}
 
 			cbxPPNTP.Checked = psx.ntp;
-			tbPPNPTServer.Text = psx.ntpServer;
+			lPPNTPServer.Text = psx.ntpServer;
 			cbxPPHoursOfOperation.Checked = psx.hoursOfOperation;
 			// pinDays items read "30 Days"; FindString matches on the leading number. Saving reads
 			// it back with Split(' ')[0].
@@ -183,7 +183,7 @@ namespace BrinoBex
 			rbPPOpModeESD.Checked = psx.operationMode == ccPrefLORBELIXXi.operationModeType.ESDTest;
 			rbPPOpModeTC.Checked = psx.operationMode == ccPrefLORBELIXXi.operationModeType.TimeClock;
 
-			tbPPTimeFormat.Text = psx.timeFormat;
+			lPPTimeFormat.Text = psx.timeFormat;
 			cbxPPPINChecking.Checked = psx.pinChecking;
 
 			rbPPLangEnglish.Checked = psx.language == ccPrefLORBELIXXi.languages.English;
@@ -267,7 +267,7 @@ namespace BrinoBex
 			try { cbPPPinRetry.SelectedIndex = cbPPPinRetry.FindStringExact(psx.pinRetry.ToString()); }
 			catch { }
 			if (cbPPPinRetry.SelectedIndex < 0) cbPPPinRetry.SelectedIndex = 0;
-			lPPLocationName.Text = psx.locationName;
+			tbPPLocationName.Text = psx.locationName;
 			try { cbPPAdminTimeout.SelectedIndex = cbPPAdminTimeout.FindStringExact(psx.adminTimeout.ToString()); }
 			catch { }
 			if (cbPPAdminTimeout.SelectedIndex < 0) cbPPAdminTimeout.SelectedIndex = 0;
@@ -287,7 +287,7 @@ namespace BrinoBex
 			rbPPUnknownShowID.Checked = psx.unknownShowID;
 			rbPPUnknownShowNothing.Checked = psx.unknownShowNothing;
 			rbPPUnknownShowUnknown.Checked = psx.unknownShowUnknown;
-			cbxPPpnlUnknown.Visible = cbxPPUnknown.Checked;
+			pnlPPUnknown.Visible = cbxPPUnknown.Checked;
 			opModeSetPP();
 
 			cbxPPACCode.Checked = psx.acCode;
@@ -301,7 +301,7 @@ namespace BrinoBex
 			setImageScan(psx, pbPPImageScan, lPPScanImageType);
 		}
 
-		private void cbxPPUnknown_CheckedChanged(object sender, EventArgs e) { cbxPPpnlUnknown.Visible = cbxPPUnknown.Checked; }
+		private void cbxPPUnknown_CheckedChanged(object sender, EventArgs e) { pnlPPUnknown.Visible = cbxPPUnknown.Checked; }
 
 		public void unknownIDoptions()
 		{

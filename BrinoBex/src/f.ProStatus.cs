@@ -439,17 +439,16 @@ namespace BrinoBex
             int iRow = -1;
             bool b1 = false;
             DradaRa.ccPrefV5 pr5 = new DradaRa.ccPrefV5();
-            string gfi = "";
-            string gfv = "";
+            string fieldName = "";
+            string fieldValue = "";
             //get version and status preferences
             try
             {
                 // A station is added to ipsOnline only if verslp, usercount and statuspref all
                 // answer. fld and infoFld are filled at the same index as ipsOnline, and the later
                 // loops rely on that.
-                foreach (string s1 in this.ips.ipsSelected)
+                foreach (string s in this.ips.ipsSelected)
                 {
-                    string s = s1;
                     ipSelect(s);
                     stat(lPSStatus, "Getting status from " + s);
                     if (cancelClick(lPSStatus, btnPSCancel, "Get Status Canceled")) { return; }
@@ -481,13 +480,12 @@ namespace BrinoBex
             {
                 // Each station that answers fills the column of its own address, so an offline
                 // station leaves its column empty.
-                foreach (string s1 in ipsOnline)
+                foreach (string s in ipsOnline)
                 {
-                    string s = s1;
                     int col = ips.ipsSelected.IndexOf(s) + 1;
                     iip++;
-                    gfi = "";
-                    gfv = "";
+                    fieldName = "";
+                    fieldValue = "";
                     // If the foot plate version query fails, "000" is passed on to the low-level
                     // conversions.
                     string verFP = "000";
@@ -495,42 +493,41 @@ namespace BrinoBex
                     {
                         verFP = rcvS;
                     }
-                    foreach (string s2 in fld[iip].Split('|'))
+                    foreach (string s3 in fld[iip].Split('|'))
                     {
-                        string s3 = s2;
                         try
                         {
                             // Each field is name=value. A field with no '=' throws here and is
                             // skipped quietly.
-                            gfi = g.capSplit(s3.Split('=')[0]);
-                            gfv = s3.Split('=')[1];
-                            if (gfi.ToLower().Contains("image scan file")) { var fname = gfv.Split('\\'); gfv = fname[fname.Length - 1]; }
+                            fieldName = g.capSplit(s3.Split('=')[0]);
+                            fieldValue = s3.Split('=')[1];
+                            if (fieldName.ToLower().Contains("image scan file")) { var fname = fieldValue.Split('\\'); fieldValue = fname[fname.Length - 1]; }
                             string noShow = "clientver,debugmode,idcount,locationname,logdays,logdeletelast";
                             // This is a substring test against the comma list. Any name whose
                             // spaces are removed and that appears inside the list is hidden,
                             // partial matches included.
-                            if (noShow.Contains(gfi.ToLower().Replace(" ", ""))) { continue; }
-                            if (gfi.ToLower().Replace(" ", "").Contains("admintimeout")) { gfv += " Seconds"; }
-                            if (gfi.ToLower().Replace(" ", "").Contains("humiditylast")) { gfi = "Humidity"; }
-                            if (gfi.ToLower().Replace(" ", "") == "idsync") { gfi = "Id Sync Last"; gfv = g.dtyMdHmsap(g.sToDt(gfv)); }
-                            if (gfi.ToLower().Replace(" ", "").Contains("imagescanfile")) { continue; }
-                            if (gfi.ToLower().Replace(" ", "").Contains("levfl")) { gfi = "Level Foot Low"; gfv = g.nToEsdLevel(false, true, gfv, verFP); }
-                            if (gfi.ToLower().Replace(" ", "").Contains("levfh")) { gfi = "Level Foot High"; gfv = g.nToEsdLevel(false, false, gfv); }
-                            if (gfi.ToLower().Replace(" ", "").Contains("levwl")) { gfi = "Level Wrist Low"; gfv = g.nToEsdLevel(true, true, gfv, verFP); }
-                            if (gfi.ToLower().Replace(" ", "").Contains("levwh")) { gfi = "Level Wrist High"; gfv = g.nToEsdLevel(true, false, gfv); }
-                            if (gfi.ToLower().Replace(" ", "").Contains("templast")) { gfv = gfv.Replace('?', '°'); }
-                            if (gfi.ToLower().Replace(" ", "").Contains("tempfreq")) { gfv += " Minutes"; }
-                            if (gfi.ToLower().Replace(" ", "").Contains("timerled")) { gfv += " Seconds"; }
-                            if (gfi.ToLower().Replace(" ", "").Contains("timerrelay")) { gfv += " Seconds"; }
-                            if (gfi.ToLower().Replace(" ", "").Contains("timertest")) { gfv += " Seconds"; }
-                            if (gfi.ToLower() == "time") { gfv = g.dtyMdHmsap(g.sToDt(gfv)); }
-                            if (gfi.ToLower().Replace(" ", "").Contains("unknownidtest")) { gfv = g.nToEsdReq(gfv); }
-                            if (gfi.ToLower().Replace(" ", "").Contains("nologintest")) { gfv = g.nToEsdReq(gfv); }
+                            if (noShow.Contains(fieldName.ToLower().Replace(" ", ""))) { continue; }
+                            if (fieldName.ToLower().Replace(" ", "").Contains("admintimeout")) { fieldValue += " Seconds"; }
+                            if (fieldName.ToLower().Replace(" ", "").Contains("humiditylast")) { fieldName = "Humidity"; }
+                            if (fieldName.ToLower().Replace(" ", "") == "idsync") { fieldName = "Id Sync Last"; fieldValue = g.dtyMdHmsap(g.sToDt(fieldValue)); }
+                            if (fieldName.ToLower().Replace(" ", "").Contains("imagescanfile")) { continue; }
+                            if (fieldName.ToLower().Replace(" ", "").Contains("levfl")) { fieldName = "Level Foot Low"; fieldValue = g.nToEsdLevel(false, true, fieldValue, verFP); }
+                            if (fieldName.ToLower().Replace(" ", "").Contains("levfh")) { fieldName = "Level Foot High"; fieldValue = g.nToEsdLevel(false, false, fieldValue); }
+                            if (fieldName.ToLower().Replace(" ", "").Contains("levwl")) { fieldName = "Level Wrist Low"; fieldValue = g.nToEsdLevel(true, true, fieldValue, verFP); }
+                            if (fieldName.ToLower().Replace(" ", "").Contains("levwh")) { fieldName = "Level Wrist High"; fieldValue = g.nToEsdLevel(true, false, fieldValue); }
+                            if (fieldName.ToLower().Replace(" ", "").Contains("templast")) { fieldValue = fieldValue.Replace('?', '°'); }
+                            if (fieldName.ToLower().Replace(" ", "").Contains("tempfreq")) { fieldValue += " Minutes"; }
+                            if (fieldName.ToLower().Replace(" ", "").Contains("timerled")) { fieldValue += " Seconds"; }
+                            if (fieldName.ToLower().Replace(" ", "").Contains("timerrelay")) { fieldValue += " Seconds"; }
+                            if (fieldName.ToLower().Replace(" ", "").Contains("timertest")) { fieldValue += " Seconds"; }
+                            if (fieldName.ToLower() == "time") { fieldValue = g.dtyMdHmsap(g.sToDt(fieldValue)); }
+                            if (fieldName.ToLower().Replace(" ", "").Contains("unknownidtest")) { fieldValue = g.nToEsdReq(fieldValue); }
+                            if (fieldName.ToLower().Replace(" ", "").Contains("nologintest")) { fieldValue = g.nToEsdReq(fieldValue); }
                             // These rules come after the unit suffixes, so only bare
                             // True/False/empty values are changed.
-                            if (gfv == "False") { gfv = "Disabled"; }
-                            if (gfv == "True") { gfv = "Enabled"; }
-                            if (gfv == "") { gfv = "Not Set"; }
+                            if (fieldValue == "False") { fieldValue = "Disabled"; }
+                            if (fieldValue == "True") { fieldValue = "Enabled"; }
+                            if (fieldValue == "") { fieldValue = "Not Set"; }
                             iRow = -1;
                             // Look for an existing row with the same name, so each setting gets
                             // one row with one column per station. If none is found, add a row; it
@@ -538,7 +535,7 @@ namespace BrinoBex
                             // end.
                             foreach (DataGridViewRow dr in dgPSS.Rows)
                             {
-                                if (dr.Cells[0].Value.ToString() == gfi)
+                                if (dr.Cells[0].Value.ToString() == fieldName)
                                 {
                                     iRow = dr.Index;
                                     break;
@@ -547,10 +544,10 @@ namespace BrinoBex
                             if (iRow == -1)
                             {
                                 // add row
-                                dtSS.AddprefRow(gfi, "");
+                                dtSS.AddprefRow(fieldName, "");
                                 iRow = dgPSS.RowCount - 1;
                             }
-                            dgPSS.Rows[iRow].Cells[col].Value = gfv;
+                            dgPSS.Rows[iRow].Cells[col].Value = fieldValue;
                         }
                         catch { }
                     }
@@ -567,26 +564,24 @@ namespace BrinoBex
                 }
                 dgPSS.AutoResizeColumns();
                 iip = -1;
-                foreach (string s1 in ipsOnline)
+                foreach (string s in ipsOnline)
                 {
-                    string s = s1;
                     int col = ips.ipsSelected.IndexOf(s) + 1;
                     iip++;
-                    gfi = "";
-                    gfv = "";
-                    foreach (string s2 in infoFld[iip].Split('|'))
+                    fieldName = "";
+                    fieldValue = "";
+                    foreach (string s3 in infoFld[iip].Split('|'))
                     {
-                        string s3 = s2;
                         try
                         {
-                            gfi = g.capSplit(s3.Split('=')[0]);
-                            gfv = s3.Split('=')[1];
+                            fieldName = g.capSplit(s3.Split('=')[0]);
+                            fieldValue = s3.Split('=')[1];
                             iRow = -1;
                             // Info fields whose names start with "app" are left out of the grid.
-                            if (gfi.ToLower().StartsWith("app")) { continue; }
+                            if (fieldName.ToLower().StartsWith("app")) { continue; }
                             foreach (DataGridViewRow dr in dgPSI.Rows)
                             {
-                                if (dr.Cells[0].Value.ToString() == gfi)
+                                if (dr.Cells[0].Value.ToString() == fieldName)
                                 {
                                     iRow = dr.Index;
                                     break;
@@ -595,10 +590,10 @@ namespace BrinoBex
                             if (iRow == -1)
                             {
                                 // add row
-                                dtSI.AddprefRow(gfi, "");
+                                dtSI.AddprefRow(fieldName, "");
                                 iRow = dgPSI.RowCount - 1;
                             }
-                            dgPSI.Rows[iRow].Cells[col].Value = gfv;
+                            dgPSI.Rows[iRow].Cells[col].Value = fieldValue;
                         }
                         catch { }
                     }

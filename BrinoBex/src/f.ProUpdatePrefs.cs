@@ -729,11 +729,11 @@ namespace BrinoBex
             cancelEnd(lPPStatus, btnPSCancel, "");
         }
 
-        private void tbPPTimeFormat_Click(object sender, EventArgs e)
+        private void lPPTimeFormat_Click(object sender, EventArgs e)
         {
             dlgTimeFormat dlg = new dlgTimeFormat(ref g, ref psx);
             if (dlg.ShowDialog() != DialogResult.OK) { return; }
-            tbPPTimeFormat.Text = psx.timeFormat;
+            lPPTimeFormat.Text = psx.timeFormat;
         }
 
         private void cbxPPNTP_Click(object sender, EventArgs e)
@@ -741,12 +741,12 @@ namespace BrinoBex
             psx.ntp = cbxPPNTP.Checked;
         }
 
-        private void lNPTServer_Click(object sender, EventArgs e)
+        private void lPPNTPServer_Click(object sender, EventArgs e)
         {
             dlgEditText d = new dlgEditText("NTP Server", psx.ntpServer);
             if (d.ShowDialog(this) != DialogResult.OK) { return; }
             psx.ntpServer = d._value;
-            tbPPNPTServer.Text = psx.ntpServer;
+            lPPNTPServer.Text = psx.ntpServer;
         }
 
         private void lPPTODBias_Click(object sender, EventArgs e) { }
@@ -865,13 +865,13 @@ namespace BrinoBex
             else 
             {
                 tlpPPOpMode.Visible = true;
-                bool tCRB = rbPPOpModeAC.Checked;
+                bool accessControl = rbPPOpModeAC.Checked;
 
-                pnlAC.Visible = tCRB;
-                pnlTC.Visible = !tCRB;
+                pnlAC.Visible = accessControl;
+                pnlTC.Visible = !accessControl;
 
-                tlpPPOpMode.RowStyles[0].Height = tCRB ? tlpPPOpMode.Height : 0;
-                tlpPPOpMode.RowStyles[1].Height = !tCRB ? tlpPPOpMode.Height : 0;
+                tlpPPOpMode.RowStyles[0].Height = accessControl ? tlpPPOpMode.Height : 0;
+                tlpPPOpMode.RowStyles[1].Height = !accessControl ? tlpPPOpMode.Height : 0;
             }
         }
 

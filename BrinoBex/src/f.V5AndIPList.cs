@@ -488,7 +488,7 @@ namespace BrinoBex
             if (txCount < 1) { v5SockClose(); MessageBox.Show("No Transactions", ip); return; }
             // The radio button picks the command: "D" for the plain list or "DX" for the extended
             // one; the records are parsed the same way in both cases.
-            if (rbVTV5.Checked == true) 
+            if (rbVTV5.Checked) 
             {
                 if (!v5SR("D" + g.cr)) { timeout(ip); return; }
             }
@@ -542,7 +542,7 @@ namespace BrinoBex
                         vL = vLA[0].Length - 14;
                         vSN = vLA[0].Substring(12, vL);
                         string vR = g.nToV5Result(vLA[0].Substring(12 + vL));
-                        if(rbVTV5.Checked == true)
+                        if(rbVTV5.Checked)
                         {
                             // In V5 mode only the part before '#' is kept as the raw text;
                             // otherwise the whole record is kept.
@@ -739,7 +739,7 @@ namespace BrinoBex
             ips._selectClear();
         }
 
-        private void bntIPResolver_Click(object sender, EventArgs e)
+        private void btnIPSearchMAC_Click(object sender, EventArgs e)
         {
             Process p = new Process();
             p.StartInfo.UseShellExecute = false;

@@ -70,7 +70,7 @@ namespace BrinoBex
         private DataSet1 dataSet1;
         private TextBox tbPUIDFirst;
         private Label lPU5;
-        private Button bntPUClear;
+        private Button btnPUClearDG;
         private Label lPUStatus;
         private Button btnPTClear;
         private Button btnPUDownload;
@@ -163,11 +163,7 @@ namespace BrinoBex
         private CheckBox cbxPPTimeClockCode;
         private CheckBox cbxPPTimeClockIn;
         private Panel pnlAC;
-        /// <summary>
-        /// Despite the l prefix used for labels, this is an editable TextBox, so its text can be
-        /// changed by the user before it is read.
-        /// </summary>
-        private TextBox lPPLocationName;
+        private TextBox tbPPLocationName;
         private TabControl tabsV5;
         private TabPage tabVS;
         private TabPage tabVP;
@@ -372,11 +368,7 @@ namespace BrinoBex
         private Label label41;
         private Label label22;
         private Label label42;
-        /// <summary>
-        /// Despite the tb prefix, this is a Label. Its text is display-only and cannot be typed
-        /// into.
-        /// </summary>
-        private Label tbPPTimeFormat;
+        private Label lPPTimeFormat;
         private Panel pnlPPHoursOfOperation;
         private Button btnPPHoursOfOperationAdd;
         private DataGridView dgPHours;
@@ -438,7 +430,7 @@ namespace BrinoBex
         private Label label54;
         private Panel panel10;
         private Label lPFStatus;
-        private Button bntPFCancel;
+        private Button btnPFCancel;
         private Label label59;
         private ComboBox cbPPUnknownIDTest;
         private Panel panel13;
@@ -546,7 +538,7 @@ namespace BrinoBex
         private Button btnPLGetNetLog;
         private TabPage tpPLNet;
         private DataGridView dgPLNet;
-        private Button bntIPSearchMAC;
+        private Button btnIPSearchMAC;
         private RadioButton rbVTV5Extra;
         private RadioButton rbVTV5;
         private Label label18;
@@ -556,11 +548,7 @@ namespace BrinoBex
         private CheckBox cbxPPDiagLogCom;
         private Label label83;
         private Label label82;
-        /// <summary>
-        /// Despite the cbx prefix, this is a Panel, not a CheckBox. It groups the three
-        /// rbPPUnknownShow radio buttons below so that only one of them can be checked at a time.
-        /// </summary>
-        private Panel cbxPPpnlUnknown;
+        private Panel pnlPPUnknown;
         private RadioButton rbPPUnknownShowID;
         private RadioButton rbPPUnknownShowNothing;
         private RadioButton rbPPUnknownShowUnknown;
@@ -572,11 +560,7 @@ namespace BrinoBex
         private Label label85;
         private Button btnPLGetWD;
         private Button btnSetSN;
-        /// <summary>
-        /// Despite the tb prefix, this is a Label, so the server name shown is display-only on this
-        /// form.
-        /// </summary>
-        private Label tbPPNPTServer;
+        private Label lPPNTPServer;
         private Label label63;
         private CheckBox cbxPPNTP;
         private Label label34;

@@ -26,8 +26,7 @@ namespace DradaRa
                 string macaddr = "";
                 for (int i = 0; i < 12; i += 2)
                 {macaddr += mac.Substring(i, 2) + ":";}
-                string mac1 = macaddr.TrimEnd(':');
-                return mac1;
+                return macaddr.TrimEnd(':');
             }
         }
 
@@ -68,11 +67,10 @@ namespace DradaRa
         {
             int j = -1;
             nics = new ccNIC[0];
-            IPGlobalProperties computerProperties = IPGlobalProperties.GetIPGlobalProperties();
-            NetworkInterface[] nice = NetworkInterface.GetAllNetworkInterfaces();
+            NetworkInterface[] adapters = NetworkInterface.GetAllNetworkInterfaces();
             IPInterfaceProperties adapterProperties;
 
-            foreach (NetworkInterface adapter in nice)
+            foreach (NetworkInterface adapter in adapters)
             {
                 adapterProperties = adapter.GetIPProperties();
                 // Only Ethernet adapters are listed. Wireless, loopback and tunnel adapters are

@@ -19,7 +19,7 @@ namespace DradaRa
         public DateTime dt;
         public string dat = "";
         public string ip = "";
-        public idSrources idSource = idSrources.none;
+        public idSources idSource = idSources.none;
         public string result = "";
 
         public string temp;
@@ -44,7 +44,7 @@ namespace DradaRa
 
         public string esdReq = "";
 
-        public ccTX(ccGlobal pG, ccPrefLORBELIXXi pPSX, ccUser pU, idSrources pIDSource, txTypes pTxType)
+        public ccTX(ccGlobal pG, ccPrefLORBELIXXi pPSX, ccUser pU, idSources pIDSource, txTypes pTxType)
         {
             g = pG;
             psx = pPSX;
@@ -133,11 +133,11 @@ namespace DradaRa
             u = pU;
             dt = pDT;
             dat = pData;
-            idSource = idSrources.none;
+            idSource = idSources.none;
             type = pType;
         }
 
-        public ccTX(ref ccGlobal pG, ref ccPrefLORBELIXXi pPSX, ccUser pU, idSrources pIDSource)
+        public ccTX(ref ccGlobal pG, ref ccPrefLORBELIXXi pPSX, ccUser pU, idSources pIDSource)
         {
             g = pG;
             psx = pPSX;
@@ -181,46 +181,46 @@ namespace DradaRa
             }
         }
 
-        public idSrources sToIdSourceType(string pS)
+        public idSources sToIdSourceType(string pS)
         {
-            // The input is lower-cased, so this only matches because every idSrources name is
+            // The input is lower-cased, so this only matches because every idSources name is
             // lower case.
             pS = pS.ToLower();
-            if (pS == idSrources.barcode.ToString())
+            if (pS == idSources.barcode.ToString())
             {
-                return idSrources.barcode;
+                return idSources.barcode;
             }
-            else if (pS == idSrources.hid.ToString())
+            else if (pS == idSources.hid.ToString())
             {
-                return idSrources.hid;
+                return idSources.hid;
             }
-            else if (pS == idSrources.hid2.ToString())
+            else if (pS == idSources.hid2.ToString())
             {
-                return idSrources.hid2;
+                return idSources.hid2;
             }
-            else if (pS == idSrources.keypad.ToString())
+            else if (pS == idSources.keypad.ToString())
             {
-                return idSrources.keypad;
+                return idSources.keypad;
             }
-            else if (pS == idSrources.serial.ToString())
+            else if (pS == idSources.serial.ToString())
             {
-                return idSrources.serial;
+                return idSources.serial;
             }
-            else if (pS == idSrources.serial2.ToString())
+            else if (pS == idSources.serial2.ToString())
             {
-                return idSrources.serial2;
+                return idSources.serial2;
             }
-            else if (pS == idSrources.extbarcode.ToString())
+            else if (pS == idSources.extbarcode.ToString())
             {
-                return idSrources.extbarcode;
+                return idSources.extbarcode;
             }
-            else if (pS == idSrources.exthid.ToString())
+            else if (pS == idSources.exthid.ToString())
             {
-                return idSrources.exthid;
+                return idSources.exthid;
             }
             else
             {
-                return idSrources.none;
+                return idSources.none;
             }
         }
 
@@ -233,7 +233,7 @@ namespace DradaRa
             ip = psx.netIPAddress;
             temp = "";
             rh = "";
-            this.idSource = idSrources.none;
+            this.idSource = idSources.none;
             result = "";
             xiraw = "";
             v5raw = "";
@@ -495,7 +495,7 @@ namespace DradaRa
 
                     // IDs beginning with "U" are the placeholder for an unknown user and are not
                     // shown.
-                    if (u.uid.ToUpper().StartsWith("U") == false)
+                    if (!u.uid.ToUpper().StartsWith("U"))
                     {
                         txt += ", User ID=" + u.uid;
                     }
@@ -1174,7 +1174,7 @@ namespace DradaRa
         /// The names are written by save and read back by sToIdSourceType, so renaming one breaks
         /// reading older records.
         /// </summary>
-        public enum idSrources
+        public enum idSources
         {
             none, //0
             keypad,//1

@@ -89,7 +89,7 @@ namespace DradaRa
                     ohmDisp = "<50 K"; return ohmDisp;
                 }
             }
-            if (((string)pWF.ToString().ToLower()).Contains("wrist"))
+            if (pWF.ToString().ToLower().Contains("wrist"))
             {
                 if (ohm > 50e6)
                 {

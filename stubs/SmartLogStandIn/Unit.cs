@@ -266,8 +266,8 @@ namespace SmartLogStandIn
             ccUser u = user(pID);
             bool known = u != null;
             if (!known) { u = new ccUser(ref g); u.uid = pID; u.uid2 = pID; }
-            ccTX.idSrources src = pSource == "hid" ? ccTX.idSrources.hid : ccTX.idSrources.barcode;
-            log(src == ccTX.idSrources.hid ? "h" : "b", "I", pID);
+            ccTX.idSources src = pSource == "hid" ? ccTX.idSources.hid : ccTX.idSources.barcode;
+            log(src == ccTX.idSources.hid ? "h" : "b", "I", pID);
             ccTX tx;
             if (pTest == "")
             {

@@ -70,11 +70,11 @@ namespace BrinoBex.Tests
             u.uid = "1000"; u.uid2 = "00000042"; u.ereq = "4"; u.eret = "04:30";
             u.save(true);
             psx.raw = "21001281020100000000";
-            tx = new ccTX(g, psx, u, ccTX.idSrources.barcode, ccTX.txTypes.esd);
+            tx = new ccTX(g, psx, u, ccTX.idSources.barcode, ccTX.txTypes.esd);
             Assert.EndsWith("0000004233", tx.v5raw);
             // A pass sets the retest time from the retest hours and minutes.
             psx.raw = "22001281128100000000";
-            tx = new ccTX(g, psx, u, ccTX.idSrources.barcode, ccTX.txTypes.esd);
+            tx = new ccTX(g, psx, u, ccTX.idSources.barcode, ccTX.txTypes.esd);
             tx.save(true);
             Assert.Equal(g.dtToS(tx.dt.AddHours(4).AddMinutes(30)), g.dtToS(new ccUser(ref g, "00000042", ccUser.eIDType.uid2).etdt));
 

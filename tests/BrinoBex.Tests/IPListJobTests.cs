@@ -67,7 +67,7 @@ namespace BrinoBex.Tests
                 string[] arp = File.ReadAllLines("/proc/net/arp").Skip(1).Select(l => l.Split(' ')[0]).ToArray();
                 int shown = -1;
                 a.dialogs.Enqueue(d => { shown = ((dlgMac)d).lv.Items.Cast<ListViewItem>().Count(i => arp.Contains(i.Text)); d.Close(); });
-                a.click("bntIPSearchMAC");
+                a.click("btnIPSearchMAC");
                 Assert.True(shown >= (arp.Length > 0 ? 1 : 0));
                 Assert.Equal(new DradaRa.ccNICReader().getNics().Exists(n => n.ip != ""), a.get<Label>("lIP").Text != "");
                 a.click("lIP");

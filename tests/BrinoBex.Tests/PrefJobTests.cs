@@ -71,7 +71,7 @@ namespace BrinoBex.Tests
             {
                 a.get<ComboBox>("cbPPPinRetry").Text = "5";
                 a.click("cbxPPLocNameSet");
-                a.get<TextBox>("lPPLocationName").Text = "Dock 4";
+                a.get<TextBox>("tbPPLocationName").Text = "Dock 4";
                 confirmUpdate(a);
                 a.click("btnPPSet");
                 Assert.Equal(2, a.rows("dgPP").Count(r => r[1] == "Updated Preferences"));
@@ -89,16 +89,16 @@ namespace BrinoBex.Tests
             using (App a = new App())
             {
                 a.answer<dlgTimeFormat>(d => DialogTests.field<ComboBox>(d, "cbFormat").Text = "yyyy-MM-dd HH:mm:ss");
-                a.click("tbPPTimeFormat");
-                Assert.Equal("yyyy-MM-dd HH:mm:ss", a.get<Label>("tbPPTimeFormat").Text);
+                a.click("lPPTimeFormat");
+                Assert.Equal("yyyy-MM-dd HH:mm:ss", a.get<Label>("lPPTimeFormat").Text);
                 a.click("cbxPPNTP");
                 a.answer<dlgEditText>(d => DialogTests.field<TextBox>(d, "tb").Text = "ntp.test");
-                a.click("tbPPNPTServer");
+                a.click("lPPNTPServer");
                 a.restart();
                 string pref = File.ReadAllText(App.dir + "SLPXI.pref");
                 Assert.Contains("timeFormat=yyyy-MM-dd HH:mm:ss", pref);
                 Assert.Contains("ntp=True", pref);
-                Assert.Equal("ntp.test", a.get<Label>("tbPPNPTServer").Text);
+                Assert.Equal("ntp.test", a.get<Label>("lPPNTPServer").Text);
             }
         }
 
